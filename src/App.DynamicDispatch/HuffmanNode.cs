@@ -1,0 +1,13 @@
+namespace App.DynamicDispatch
+{
+	internal sealed class HuffmanNode
+	{
+		internal bool isLeaf;
+
+		internal ushort symbol;
+
+		internal HuffmanNode left;
+
+		internal HuffmanNode right;
+	}
+}

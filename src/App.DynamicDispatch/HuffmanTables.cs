@@ -1,0 +1,9 @@
+namespace App.DynamicDispatch
+{
+	internal sealed class HuffmanTables
+	{
+		internal HuffmanNode literalTree;
+
+		internal HuffmanNode distanceTree;
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Text;
+
+namespace App.DynamicDispatch {
+	internal sealed class GenericTypeName : TypeNameWrapper {
+		private string cachedSuffix;
+		public TypeName[] TypeArguments;
+		public override OperandType Kind { get { return OperandType.ARRAY; } }
+		public bool HasTypeArguments { get { return TypeArguments != null && TypeArguments.Length > 0; } }
+		public GenericTypeName(TypeName typeName): base(typeName) {}
+		public override string Name {
+			get { return base.Name + BuildSuffix(); }
+			set { throw new NotSupportedException(StringCrypt.Decrypt("", 63040)); }
+		}
+		public override string QualifiedName { get { return Name + StringCrypt.Decrypt("", 61768) + Reference.AssemblyName; } }
+		private string BuildSuffix() {
+			if (cachedSuffix == null) {
+				var type_name = new StringBuilder();
+				if (HasTypeArguments) {
+					type_name.Append(StringCrypt.Decrypt("", 62889));
+					for (int i = 0; i < TypeArguments.Length; i++) {
+						if (i > 0) {
+							type_name.Append(StringCrypt.Decrypt("", 61815));
+						}
+						type_name.Append(StringCrypt.Decrypt("", 62889));
+						type_name.Append(TypeArguments[i].QualifiedName);
+						type_name.Append(StringCrypt.Decrypt("", 59481));
+					}
+					type_name.Append(StringCrypt.Decrypt("", 59481));
+				}
+				cachedSuffix = type_name.ToString();
+			}
+			return cachedSuffix;
+		}
+	}
+}

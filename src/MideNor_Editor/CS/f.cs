@@ -1,0 +1,9 @@
+namespace App.DynamicDispatch
+{
+	using System.Threading;
+
+	internal static class Program
+	{
+		private static Mutex instanceMutex;
+	}
+}
