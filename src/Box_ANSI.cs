@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Drawing;
 
 using C1.Win.C1Command;
 using WeifenLuo.WinFormsUI.Docking;
@@ -23,5 +24,50 @@ namespace TabbedEditor
 		private ToolStripMenuItem ToolStripMenuItem6;
 		private ToolStripMenuItem ToolStripMenuItem7;
 		private ToolStripMenuItem ToolStripMenuItem8;
+
+		// The HTML 4 entity names of the characters 160 to 255.
+		private static readonly string[] Entities = ("nbsp iexcl cent pound curren yen brvbar sect uml copy ordf laquo not shy reg macr deg plusmn sup2 sup3 acute micro para middot cedil sup1 ordm raquo frac14 frac12 frac34 iquest "
+			+ "Agrave Aacute Acirc Atilde Auml Aring AElig Ccedil Egrave Eacute Ecirc Euml Igrave Iacute Icirc Iuml ETH Ntilde Ograve Oacute Ocirc Otilde Ouml times Oslash Ugrave Uacute Ucirc Uuml Yacute THORN szlig "
+			+ "agrave aacute acirc atilde auml aring aelig ccedil egrave eacute ecirc euml igrave iacute icirc iuml eth ntilde ograve oacute ocirc otilde ouml divide oslash ugrave uacute ucirc uuml yacute thorn yuml").Split(' ');
+
+		public Box_ANSI(Form1 parentform)
+		{
+			this.parentform = parentform;
+			this.InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new Container();
+			this.ListView1 = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
+			this.hd = new ColumnHeader { Text = "Character", Width = 60 };
+			this.desc = new ColumnHeader { Text = "HTML", Width = 70 };
+			this.val = new ColumnHeader { Text = "Decimal", Width = 60 };
+			this.unic = new ColumnHeader { Text = "Hex", Width = 60 };
+			this.ContextMenuStrip1 = new ContextMenuStrip(this.components);
+			this.ToolStripMenuItem1 = new ToolStripMenuItem("Insert HTML entity", null, (s, e) => this.InsertColumn(1));
+			this.ToolStripMenuItem2 = new ToolStripSeparator();
+			this.ToolStripMenuItem6 = new ToolStripMenuItem("Insert character", null, (s, e) => this.InsertColumn(0));
+			this.ToolStripMenuItem7 = new ToolStripMenuItem("Insert decimal code", null, (s, e) => this.InsertColumn(2));
+			this.ToolStripMenuItem8 = new ToolStripMenuItem("Insert hexadecimal code", null, (s, e) => this.InsertColumn(3));
+			this.ContextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.ToolStripMenuItem1, this.ToolStripMenuItem2, this.ToolStripMenuItem6, this.ToolStripMenuItem7, this.ToolStripMenuItem8 });
+			this.ListView1.Columns.AddRange(new ColumnHeader[] { this.hd, this.desc, this.val, this.unic });
+			for (int code = 160; code < 256; code++)
+			{
+				this.ListView1.Items.Add(new ListViewItem(new string[] { ((char)code).ToString(), "&" + Entities[code - 160] + ";", "&#" + code + ";", "&#x" + code.ToString("X") + ";" }));
+			}
+			this.ListView1.ContextMenuStrip = this.ContextMenuStrip1;
+			this.ListView1.DoubleClick += (s, e) => this.InsertColumn(1);
+			this.Controls.Add(this.ListView1);
+			this.Text = "ANSI characters";
+		}
+
+		private void InsertColumn(int column)
+		{
+			if (this.ListView1.SelectedItems.Count > 0)
+			{
+				this.parentform.InsertText(this.ListView1.SelectedItems[0].SubItems[column].Text);
+			}
+		}
 	}
 }

@@ -2,6 +2,7 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_EditAddBoxContent : Form
@@ -26,6 +27,12 @@ namespace TabbedEditor
 
 		private TextBox textBox3;
 
+		public This_EditAddBoxContent(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string Brief
 		{
 			get;
@@ -42,6 +49,23 @@ namespace TabbedEditor
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new Label { Text = "Name:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 250, 20) };
+			this.label2 = new Label { Text = "Before:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 39, 250, 60), Multiline = true };
+			this.label3 = new Label { Text = "After:", Bounds = new Rectangle(12, 108, 95, 20) };
+			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 105, 250, 60), Multiline = true };
+			Form1.SetUpDialog(this, "Box content", 372, 212, out this.button1, out this.button2, this.label1, this.textBox1, this.label2, this.textBox2, this.label3, this.textBox3);
+			this.button1.Click += (s, e) =>
+			{
+				this.Brief = this.textBox1.Text;
+				this.Before = this.textBox2.Text;
+				this.After = this.textBox3.Text;
+			};
 		}
 	}
 }

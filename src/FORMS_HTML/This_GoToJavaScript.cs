@@ -2,6 +2,7 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_GoToJavaScript : Form
@@ -18,10 +19,24 @@ namespace TabbedEditor
 
 		private Label label1;
 
+		public This_GoToJavaScript(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string ReturnGoTo
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new Label { Text = "Address:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 250, 20) };
+			Form1.SetUpDialog(this, "Go to", 372, 80, out this.button1, out this.button2, this.label1, this.textBox1);
+			this.button1.Click += (s, e) => this.ReturnGoTo = "window.location.href = '" + this.textBox1.Text + "';";
 		}
 	}
 }

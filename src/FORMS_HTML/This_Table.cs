@@ -2,6 +2,9 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
+	using System;
+	using System.Linq;
 	using System.Windows.Forms;
 
 	public class This_Table : Form
@@ -50,10 +53,45 @@ namespace TabbedEditor
 
 		private Button button2;
 
+		public This_Table(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string ReturnTable
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label8 = new Label { Text = "Rows:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 12, 60, 20), Minimum = 1, Value = 2 };
+			this.label9 = new Label { Text = "Columns:", Bounds = new Rectangle(190, 15, 60, 20) };
+			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(255, 12, 60, 20), Minimum = 1, Value = 2 };
+			this.label1 = new Label { Text = "Align:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 39, 205, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+			this.label2 = new Label { Text = "Width:", Bounds = new Rectangle(12, 69, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 66, 205, 20) };
+			this.label3 = new Label { Text = "Border:", Bounds = new Rectangle(12, 96, 95, 20) };
+			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 93, 205, 20) };
+			this.label4 = new Label { Text = "Cellpadding:", Bounds = new Rectangle(12, 123, 95, 20) };
+			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 120, 205, 20) };
+			this.label5 = new Label { Text = "Cellspacing:", Bounds = new Rectangle(12, 150, 95, 20) };
+			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 147, 205, 20) };
+			this.label6 = new Label { Text = "Background:", Bounds = new Rectangle(12, 177, 95, 20) };
+			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 174, 205, 20) };
+			this.label7 = new Label { Text = "Summary:", Bounds = new Rectangle(12, 204, 95, 20) };
+			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 201, 205, 20) };
+			this.comboBox1.Items.AddRange(new object[] { "", "left", "center", "right" });
+			Form1.SetUpDialog(this, "Table", 327, 270, out this.button1, out this.button2, this.label8, this.numericUpDown1, this.label9, this.numericUpDown2, this.label1, this.comboBox1, this.label2, this.textBox1, this.label3, this.textBox2, this.label4, this.textBox3, this.label5, this.textBox4, this.label6, this.textBox5, this.label7, this.textBox6);
+			this.button1.Click += (s, e) =>
+			{
+				string row = "<tr>" + string.Concat(Enumerable.Repeat("<td></td>", (int)this.numericUpDown2.Value)) + "</tr>" + Environment.NewLine;
+				this.ReturnTable = "<table" + Form1.Attribute("align", this.comboBox1.Text) + Form1.Attribute("width", this.textBox1.Text) + Form1.Attribute("border", this.textBox2.Text) + Form1.Attribute("cellpadding", this.textBox3.Text) + Form1.Attribute("cellspacing", this.textBox4.Text) + Form1.Attribute("bgcolor", this.textBox5.Text) + Form1.Attribute("summary", this.textBox6.Text) + ">" + Environment.NewLine + string.Concat(Enumerable.Repeat(row, (int)this.numericUpDown1.Value)) + "</table>";
+			};
 		}
 	}
 }

@@ -19,5 +19,32 @@ namespace Rebex.Samples
 		private int lineCount = 0;
 
 		private delegate void LogAction(string value, Color color);
+
+		public FTPManager_RichTextBoxLogWriter(RichTextBox rtb, LogLevel level)
+		{
+			this.rtb = rtb;
+			this.Level = level;
+		}
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		protected override void WriteMessage(LogLevel level, string message)
+		{
+			// A server's positive reply (2xx) is a success; the rest takes the colour of its level.
+			Color color = level == LogLevel.Error ? ErrorColor : level == LogLevel.Warning ? WarningColor : level == LogLevel.Debug ? DebugColor : level == LogLevel.Verbose ? MessageColor : message.StartsWith("Response: 2") ? SuccessColor : InfoColor;
+			this.WriteLine(message, color);
+		}
+
+		private void WriteLine(string value, Color color)
+		{
+			if (this.rtb.InvokeRequired)
+			{
+				this.rtb.Invoke(new LogAction(this.WriteLine), value, color);
+				return;
+			}
+			this.rtb.Select(this.rtb.TextLength, 0);
+			this.rtb.SelectionColor = color;
+			this.rtb.SelectedText = value + "\n";
+			this.lineCount++;
+		}
 	}
 }

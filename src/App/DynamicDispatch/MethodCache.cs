@@ -41,6 +41,9 @@ namespace App.DynamicDispatch {
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+		private void Dispose(bool disposing) {
+			if (disposing) invokers.Clear();
+		}
 		public static object Invoke(int methodIndex, object target, params object[] arguments) {
 			IMethodInvoker obj = null;
 			try {
@@ -58,7 +61,7 @@ namespace App.DynamicDispatch {
 			}
 		}
 		public static Stream OpenStream(string streamName) => LoadStream(streamName);
-		private static Stream LoadStream(string streamName) => null;
+		private static Stream LoadStream(string streamName) => XorStreamDecoder.DecodeStream(typeof(MethodCache).Assembly.GetManifestResourceStream(streamName));
 		private IMethodInvoker GetInvoker(int methodIndex) {
 			cacheLock.AcquireReaderLock(-1);
 			try {

@@ -4,6 +4,9 @@ namespace TabbedEditor
 	using System;
 	using System.ComponentModel;
 	using System.Data.SQLite;
+	using System.Drawing;
+	using System.IO;
+	using System.Linq;
 	using System.Text;
 	using System.Windows.Forms;
 	using Syncfusion.Windows.Forms.Edit;
@@ -123,10 +126,111 @@ namespace TabbedEditor
 
 		internal EditControl previewEditor;
 
+		public Out_Editor(Form1 mainForm, string fileName)
+		{
+			this.mainForm = mainForm;
+			this.EncodingFile = new UTF8Encoding(false);
+			this.EncodingFileString = this.EncodingFile.WebName;
+			this.InitializeComponent();
+			this.SetFileName(fileName);
+		}
+
 		public string LanguageLexer
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new Container();
+			this.editor = new EditControl { Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 10f) };
+			this.saveFileDialog1 = new SaveFileDialog { Filter = "All files (*.*)|*.*" };
+			this.contextMenuStrip1 = new ContextMenuStrip(this.components);
+			this.toolStripMenuItem1 = new ToolStripMenuItem("Undo", null, (s, e) => this.editor.Undo());
+			this.toolStripSeparator1 = new ToolStripSeparator();
+			this.toolStripMenuItem2 = new ToolStripMenuItem("Cut", null, (s, e) => this.editor.Cut());
+			this.toolStripMenuItem3 = new ToolStripMenuItem("Copy", null, (s, e) => this.editor.Copy());
+			this.toolStripSeparator2 = new ToolStripSeparator();
+			this.toolStripMenuItem4 = new ToolStripMenuItem("Paste", null, (s, e) => this.editor.Paste());
+			this.toolStripMenuItem5 = new ToolStripMenuItem("Delete", null, (s, e) => this.editor.SelectedText = "");
+			this.toolStripMenuItem6 = new ToolStripMenuItem("Select All", null, (s, e) => this.editor.SelectAll());
+			this.toolStripSeparator3 = new ToolStripSeparator();
+			this.toolStripMenuItem7 = new ToolStripMenuItem("Save", null, (s, e) => this.Save());
+			this.toolStripMenuItem8 = new ToolStripMenuItem("Save As...", null, (s, e) => this.SaveAs());
+			this.toolStripSeparator4 = new ToolStripSeparator();
+			this.toolStripMenuItem9 = new ToolStripMenuItem("Close", null, (s, e) => base.Close());
+			this.toolStripSeparator5 = new ToolStripSeparator();
+			this.toolStripMenuItem10 = new ToolStripMenuItem("Table...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Table(this.mainForm), d => d.ReturnTable));
+			this.toolStripMenuItem11 = new ToolStripMenuItem("Hyperlink...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Hyperlink(this.mainForm), d => d.ReturnHyperlink));
+			this.toolStripMenuItem12 = new ToolStripMenuItem("Image...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Image(this.mainForm), d => d.ReturnImage));
+			this.toolStripSeparator6 = new ToolStripSeparator();
+			this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripSeparator1, this.toolStripMenuItem2, this.toolStripMenuItem3, this.toolStripSeparator2, this.toolStripMenuItem4, this.toolStripMenuItem5, this.toolStripMenuItem6, this.toolStripSeparator3, this.toolStripMenuItem7, this.toolStripMenuItem8, this.toolStripSeparator4, this.toolStripMenuItem9, this.toolStripSeparator5, this.toolStripMenuItem10, this.toolStripMenuItem11, this.toolStripMenuItem12, this.toolStripSeparator6 });
+			this.editor.ContextMenuStrip = this.contextMenuStrip1;
+			this.editor.TextChanged += (s, e) => this.SetDirty(true);
+			base.Controls.Add(this.editor);
+		}
+
+		private void SetFileName(string fileName)
+		{
+			this.SuperFileName = Path.GetFileName(fileName);
+			ComboboxItem type = This_NewFile.FileTypes.FirstOrDefault(t => (string)t.Value == Path.GetExtension(fileName).ToLowerInvariant());
+			this.LanguageLexer = type == null ? "none" : type.Text;
+			this.SetDirty(this.isDirty);
+		}
+
+		private void SetDirty(bool dirty)
+		{
+			this.isDirty = dirty;
+			this.Text = this.SuperFileName + (dirty ? " *" : "");
+		}
+
+		// Reads the file in its encoding: a byte-order mark decides, else UTF-8.
+		internal void LoadFile(string fileName)
+		{
+			using (StreamReader reader = new StreamReader(fileName, new UTF8Encoding(false), true))
+			{
+				this.editor.Text = reader.ReadToEnd();
+				this.EncodingFile = reader.CurrentEncoding;
+			}
+			this.EncodingFileString = this.EncodingFile.WebName;
+			this.FileName = fileName;
+			this.lastWriteTime = File.GetLastWriteTime(fileName);
+			this.SetDirty(false);
+		}
+
+		internal bool Save()
+		{
+			if (this.FileName == null)
+			{
+				return this.SaveAs();
+			}
+			File.WriteAllText(this.FileName, this.editor.Text, this.EncodingFile);
+			this.lastWriteTime = File.GetLastWriteTime(this.FileName);
+			this.SetDirty(false);
+			return true;
+		}
+
+		internal bool SaveAs()
+		{
+			this.saveFileDialog1.FileName = this.SuperFileName;
+			if (this.saveFileDialog1.ShowDialog(this.mainForm) != DialogResult.OK)
+			{
+				return false;
+			}
+			this.FileName = this.saveFileDialog1.FileName;
+			this.SetFileName(this.FileName);
+			return this.Save();
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (this.isDirty)
+			{
+				DialogResult answer = MessageBox.Show(this.mainForm, "Save the changes to " + this.SuperFileName + "?", "MideNor Editor", MessageBoxButtons.YesNoCancel);
+				e.Cancel = answer == DialogResult.Cancel || (answer == DialogResult.Yes && !this.Save());
+			}
+			base.OnFormClosing(e);
 		}
 	}
 }

@@ -2,6 +2,7 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_Flash : Form
@@ -32,10 +33,32 @@ namespace TabbedEditor
 
 		private OpenFileDialog openFileDialog1;
 
+		public This_Flash(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string ReturnFlash
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label3 = new Label { Text = "Movie:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
+			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
+			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
+			this.label1 = new Label { Text = "Width:", Bounds = new Rectangle(12, 66, 95, 20) };
+			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
+			this.label2 = new Label { Text = "Height:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(110, 90, 70, 20), Maximum = 10000 };
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Flash movies (*.swf)|*.swf|All files (*.*)|*.*" };
+			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);
+			Form1.SetUpDialog(this, "Flash", 402, 160, out this.button2, out this.button3, this.label3, this.textBox1, this.button1, this.checkBox1, this.label1, this.numericUpDown1, this.label2, this.numericUpDown2);
+			this.button2.Click += (s, e) => this.ReturnFlash = "<object type=\"application/x-shockwave-flash\"" + Form1.Attribute("data", this.textBox1.Text) + Form1.Attribute("width", this.numericUpDown1.Value) + Form1.Attribute("height", this.numericUpDown2.Value) + "><param name=\"movie\"" + Form1.Attribute("value", this.textBox1.Text) + " /></object>";
 		}
 	}
 }

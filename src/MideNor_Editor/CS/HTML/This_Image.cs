@@ -2,6 +2,7 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
 	using System.Drawing.Imaging;
 	using System.Windows.Forms;
 
@@ -57,10 +58,55 @@ namespace TabbedEditor
 
 		private Button button3;
 
+		public This_Image(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string ReturnImage
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label3 = new Label { Text = "Source:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
+			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
+			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
+			this.label1 = new Label { Text = "Width:", Bounds = new Rectangle(12, 66, 95, 20) };
+			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
+			this.label2 = new Label { Text = "Height:", Bounds = new Rectangle(200, 66, 60, 20) };
+			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(265, 63, 70, 20), Maximum = 10000 };
+			this.label4 = new Label { Text = "Align:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 90, 200, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+			this.label5 = new Label { Text = "Alt:", Bounds = new Rectangle(12, 120, 95, 20) };
+			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 117, 200, 20) };
+			this.label6 = new Label { Text = "Title:", Bounds = new Rectangle(12, 147, 95, 20) };
+			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 144, 200, 20) };
+			this.label7 = new Label { Text = "Border:", Bounds = new Rectangle(12, 174, 95, 20) };
+			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 171, 200, 20) };
+			this.label8 = new Label { Text = "HSpace:", Bounds = new Rectangle(12, 201, 95, 20) };
+			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 198, 200, 20) };
+			this.label9 = new Label { Text = "VSpace:", Bounds = new Rectangle(12, 228, 95, 20) };
+			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 225, 200, 20) };
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*" };
+			this.comboBox1.Items.AddRange(new object[] { "", "left", "right", "top", "middle", "bottom" });
+			this.button1.Click += (s, e) =>
+			{
+				if (this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1))
+				{
+					using (Image image = Image.FromFile(this.openFileDialog1.FileName))
+					{
+						this.numericUpDown1.Value = image.Width;
+						this.numericUpDown2.Value = image.Height;
+					}
+				}
+			};
+			Form1.SetUpDialog(this, "Image", 402, 295, out this.button2, out this.button3, this.label3, this.textBox1, this.button1, this.checkBox1, this.label1, this.numericUpDown1, this.label2, this.numericUpDown2, this.label4, this.comboBox1, this.label5, this.textBox2, this.label6, this.textBox3, this.label7, this.textBox4, this.label8, this.textBox5, this.label9, this.textBox6);
+			this.button2.Click += (s, e) => this.ReturnImage = "<img" + Form1.Attribute("src", this.textBox1.Text) + Form1.Attribute("width", this.numericUpDown1.Value) + Form1.Attribute("height", this.numericUpDown2.Value) + Form1.Attribute("align", this.comboBox1.Text) + Form1.Attribute("alt", this.textBox2.Text) + Form1.Attribute("title", this.textBox3.Text) + Form1.Attribute("border", this.textBox4.Text) + Form1.Attribute("hspace", this.textBox5.Text) + Form1.Attribute("vspace", this.textBox6.Text) + " />";
 		}
 	}
 }

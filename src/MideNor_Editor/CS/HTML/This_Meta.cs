@@ -2,6 +2,7 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
+	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_Meta : Form
@@ -22,10 +23,27 @@ namespace TabbedEditor
 
 		private ComboBox comboBox1;
 
+		public This_Meta(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string ReturnMeta
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new Label { Text = "Name:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 12, 250, 21) };
+			this.label2 = new Label { Text = "Content:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 39, 250, 20) };
+			this.comboBox1.Items.AddRange(new object[] { "keywords", "description", "author", "robots", "generator" });
+			Form1.SetUpDialog(this, "Meta", 372, 107, out this.button1, out this.button2, this.label1, this.comboBox1, this.label2, this.textBox1);
+			this.button1.Click += (s, e) => this.ReturnMeta = "<meta" + Form1.Attribute("name", this.comboBox1.Text) + Form1.Attribute("content", this.textBox1.Text) + " />";
 		}
 	}
 }

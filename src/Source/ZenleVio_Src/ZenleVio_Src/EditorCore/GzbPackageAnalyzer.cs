@@ -20,7 +20,7 @@ namespace App.DynamicDispatch
             new BinaryReader(new MemoryStream(buffer, false)).ReadString();
             MemoryStream result = new MemoryStream();
             if (Compress)
-                bb.gnn(br.BaseStream, result);
+                Inflater.Decompress(br.BaseStream, result);
             else
                 DecopyTo(br.BaseStream, result);
             result.Position = 0;
