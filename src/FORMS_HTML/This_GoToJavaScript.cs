@@ -33,7 +33,7 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label1 = new Label { Text = "Address:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label1 = Form1.Label("Address:", 12, 15);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 250, 20) };
 			Form1.SetUpDialog(this, "Go to", 372, 80, out this.button1, out this.button2, this.label1, this.textBox1);
 			this.button1.Click += (s, e) => this.ReturnGoTo = "window.location.href = '" + this.textBox1.Text + "';";

@@ -67,23 +67,23 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label8 = new Label { Text = "Rows:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label8 = Form1.Label("Rows:", 12, 15);
 			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 12, 60, 20), Minimum = 1, Value = 2 };
-			this.label9 = new Label { Text = "Columns:", Bounds = new Rectangle(190, 15, 60, 20) };
+			this.label9 = Form1.Label("Columns:", 190, 15);
 			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(255, 12, 60, 20), Minimum = 1, Value = 2 };
-			this.label1 = new Label { Text = "Align:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.label1 = Form1.Label("Align:", 12, 42);
 			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 39, 205, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label2 = new Label { Text = "Width:", Bounds = new Rectangle(12, 69, 95, 20) };
+			this.label2 = Form1.Label("Width:", 12, 69);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 66, 205, 20) };
-			this.label3 = new Label { Text = "Border:", Bounds = new Rectangle(12, 96, 95, 20) };
+			this.label3 = Form1.Label("Border:", 12, 96);
 			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 93, 205, 20) };
-			this.label4 = new Label { Text = "Cellpadding:", Bounds = new Rectangle(12, 123, 95, 20) };
+			this.label4 = Form1.Label("Cellpadding:", 12, 123);
 			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 120, 205, 20) };
-			this.label5 = new Label { Text = "Cellspacing:", Bounds = new Rectangle(12, 150, 95, 20) };
+			this.label5 = Form1.Label("Cellspacing:", 12, 150);
 			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 147, 205, 20) };
-			this.label6 = new Label { Text = "Background:", Bounds = new Rectangle(12, 177, 95, 20) };
+			this.label6 = Form1.Label("Background:", 12, 177);
 			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 174, 205, 20) };
-			this.label7 = new Label { Text = "Summary:", Bounds = new Rectangle(12, 204, 95, 20) };
+			this.label7 = Form1.Label("Summary:", 12, 204);
 			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 201, 205, 20) };
 			this.comboBox1.Items.AddRange(new object[] { "", "left", "center", "right" });
 			Form1.SetUpDialog(this, "Table", 327, 270, out this.button1, out this.button2, this.label8, this.numericUpDown1, this.label9, this.numericUpDown2, this.label1, this.comboBox1, this.label2, this.textBox1, this.label3, this.textBox2, this.label4, this.textBox3, this.label5, this.textBox4, this.label6, this.textBox5, this.label7, this.textBox6);

@@ -30,6 +30,12 @@ namespace TabbedEditor
 
 		private Button button2;
 
+		public This_PhpMyAdminEdit(Form1 mainForm)
+		{
+			this.mainForm = mainForm;
+			this.InitializeComponent();
+		}
+
 		public string Name
 		{
 			get;
@@ -52,6 +58,26 @@ namespace TabbedEditor
 		{
 			get;
 			set;
+		}
+
+		private void InitializeComponent()
+		{
+			this.textBox1 = new TextBox();
+			this.textBox2 = new TextBox();
+			this.textBox3 = new TextBox();
+			this.textBox4 = new TextBox();
+			this.label1 = new Label();
+			this.label2 = new Label();
+			this.label3 = new Label();
+			this.label4 = new Label();
+			This_PhpMyAdminAdd.SetUpConnectionDialog(this, "Edit phpMyAdmin connection", new TextBox[] { this.textBox1, this.textBox2, this.textBox3, this.textBox4 }, new Label[] { this.label1, this.label2, this.label3, this.label4 }, out this.button1, out this.button2);
+			this.button1.Click += (s, e) =>
+			{
+				this.Name = this.textBox1.Text;
+				this.Host = this.textBox2.Text;
+				this.UserName = this.textBox3.Text;
+				this.Password = this.textBox4.Text;
+			};
 		}
 	}
 }

@@ -1,7 +1,12 @@
 namespace TabbedEditor
 {
 	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Data.SQLite;
 	using System.Drawing;
+	using System.IO;
+	using System.Linq;
 	using System.Windows.Forms;
 	using WeifenLuo.WinFormsUI.Docking;
 
@@ -54,12 +59,80 @@ namespace TabbedEditor
 			css.DropDownItems.Add("@media rule...", null, (s, e) => this.InsertFromDialog(new This_MediaRuleCss(this), d => d.ReturnMedia));
 			css.DropDownItems.Add("Box content...", null, (s, e) => this.InsertFromDialog(new This_EditAddBoxContent(this), d => d.Before + this.ActiveDocument?.editor.SelectedText + d.After));
 			css.DropDownItems.Add("ANSI characters", null, (s, e) => this.ShowAnsi());
-			this.menuStrip1.Items.AddRange(new ToolStripItem[] { file, html, css });
+			ToolStripMenuItem php = new ToolStripMenuItem("php&MyAdmin");
+			php.DropDownItems.Add("Add connection...", null, (s, e) => new This_PhpMyAdminAdd(this).ShowDialog(this));
+			php.DropDownOpening += (s, e) => Form1.FillMenu(php, Form1.Query("SELECT * FROM connections").Rows.Cast<DataRow>().Select(row => new ToolStripMenuItem((string)row["name"], null, (s2, e2) => this.EditPhpMyAdmin(row))));
+			ToolStripMenuItem ftp = new ToolStripMenuItem("F&TP");
+			ftp.DropDownItems.Add("New connection...", null, (s, e) => new FTPManager_AddEditConnection(null).ShowDialog(this));
+			ftp.DropDownOpening += (s, e) => Form1.FillMenu(ftp, FTPManager_AddEditConnection.Connections().Select(c => new ToolStripMenuItem((string)c.Attribute("FtpName"), null, (s2, e2) => new FTPManager_AddEditConnection((string)c.Attribute("id")).ShowDialog(this))));
+			this.menuStrip1.Items.AddRange(new ToolStripItem[] { file, html, css, php, ftp });
 			base.Controls.Add(this.dockPanel1);
 			base.Controls.Add(this.menuStrip1);
 			base.MainMenuStrip = this.menuStrip1;
 			this.Text = "MideNor Editor";
 			base.ClientSize = new Size(900, 600);
+		}
+
+		// The program's own folder in the user's application data, created on first use.
+		internal static string DataFolder
+		{
+			get { return Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MideNor Editor")).FullName; }
+		}
+
+		// Runs a statement on the phpMyAdmin connections database, with its values as @p0, @p1, ...
+		internal static DataTable Query(string sql, params object[] values)
+		{
+			using (SQLiteConnection database = new SQLiteConnection("Data Source=" + Path.Combine(Form1.DataFolder, "phpmyadmin.db")))
+			{
+				database.Open();
+				new SQLiteCommand("CREATE TABLE IF NOT EXISTS connections (id INTEGER PRIMARY KEY, name TEXT, host TEXT, user TEXT, password TEXT)", database).ExecuteNonQuery();
+				SQLiteCommand command = new SQLiteCommand(sql, database);
+				for (int i = 0; i < values.Length; i++)
+				{
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				}
+				DataTable table = new DataTable();
+				using (SQLiteDataReader reader = command.ExecuteReader())
+				{
+					table.Load(reader);
+				}
+				return table;
+			}
+		}
+
+		// Keeps a menu's first item and lists the given ones after it.
+		private static void FillMenu(ToolStripMenuItem menu, IEnumerable<ToolStripMenuItem> items)
+		{
+			while (menu.DropDownItems.Count > 1)
+			{
+				menu.DropDownItems.RemoveAt(1);
+			}
+			menu.DropDownItems.AddRange(items.ToArray());
+		}
+
+		private void EditPhpMyAdmin(DataRow connection)
+		{
+			using (This_PhpMyAdminEdit dialog = new This_PhpMyAdminEdit(this))
+			{
+				dialog.textBox1.Text = (string)connection["name"];
+				dialog.textBox2.Text = (string)connection["host"];
+				dialog.textBox3.Text = (string)connection["user"];
+				dialog.textBox4.Text = (string)connection["password"];
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					this.UpdatePhpMyAdmin(connection["id"], dialog);
+				}
+			}
+		}
+
+		internal void UpdatePhpMyAdmin(object id, This_PhpMyAdminEdit dialog)
+		{
+			Form1.Query("UPDATE connections SET name = @p0, host = @p1, user = @p2, password = @p3 WHERE id = @p4", dialog.Name, dialog.Host, dialog.UserName, dialog.Password, id);
+		}
+
+		internal static Label Label(string text, int x, int y)
+		{
+			return new Label { Text = text, Location = new Point(x, y), AutoSize = true };
 		}
 
 		// Lays out a dialog: its title and size, its controls, and OK and Cancel at the bottom right.
@@ -108,7 +181,6 @@ namespace TabbedEditor
 			if (document != null)
 			{
 				document.editor.SelectedText = text;
-				document.editor.Focus();
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label1 = new Label { Text = "Style sheet:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label1 = Form1.Label("Style sheet:", 12, 15);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
 			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
 			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };

@@ -47,13 +47,13 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label3 = new Label { Text = "Movie:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label3 = Form1.Label("Movie:", 12, 15);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
 			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
 			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
-			this.label1 = new Label { Text = "Width:", Bounds = new Rectangle(12, 66, 95, 20) };
+			this.label1 = Form1.Label("Width:", 12, 66);
 			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
-			this.label2 = new Label { Text = "Height:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.label2 = Form1.Label("Height:", 12, 93);
 			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(110, 90, 70, 20), Maximum = 10000 };
 			this.openFileDialog1 = new OpenFileDialog { Filter = "Flash movies (*.swf)|*.swf|All files (*.*)|*.*" };
 			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);

@@ -77,28 +77,28 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label1 = new Label { Text = "Protocol:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label1 = Form1.Label("Protocol:", 12, 15);
 			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 12, 100, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label2 = new Label { Text = "Address:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.label2 = Form1.Label("Address:", 12, 42);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 39, 250, 20) };
 			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(365, 38, 75, 23) };
 			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 65, 200, 20) };
-			this.label3 = new Label { Text = "Target:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.label3 = Form1.Label("Target:", 12, 93);
 			this.comboBox2 = new ComboBox { Bounds = new Rectangle(110, 90, 100, 21) };
 			this.groupBox1 = new GroupBox { Text = "Link", Bounds = new Rectangle(12, 120, 428, 215) };
-			this.label4 = new Label { Text = "Rel:", Bounds = new Rectangle(10, 22, 85, 20) };
+			this.label4 = Form1.Label("Rel:", 10, 22);
 			this.comboBox3 = new ComboBox { Bounds = new Rectangle(98, 19, 150, 21) };
-			this.label5 = new Label { Text = "Text:", Bounds = new Rectangle(10, 49, 85, 20) };
+			this.label5 = Form1.Label("Text:", 10, 49);
 			this.textBox2 = new TextBox { Bounds = new Rectangle(98, 46, 315, 20) };
-			this.label6 = new Label { Text = "Title:", Bounds = new Rectangle(10, 76, 85, 20) };
+			this.label6 = Form1.Label("Title:", 10, 76);
 			this.textBox3 = new TextBox { Bounds = new Rectangle(98, 73, 315, 20) };
-			this.label7 = new Label { Text = "Id:", Bounds = new Rectangle(10, 103, 85, 20) };
+			this.label7 = Form1.Label("Id:", 10, 103);
 			this.textBox4 = new TextBox { Bounds = new Rectangle(98, 100, 315, 20) };
-			this.label8 = new Label { Text = "Class:", Bounds = new Rectangle(10, 130, 85, 20) };
+			this.label8 = Form1.Label("Class:", 10, 130);
 			this.textBox5 = new TextBox { Bounds = new Rectangle(98, 127, 315, 20) };
-			this.label9 = new Label { Text = "Style:", Bounds = new Rectangle(10, 157, 85, 20) };
+			this.label9 = Form1.Label("Style:", 10, 157);
 			this.textBox6 = new TextBox { Bounds = new Rectangle(98, 154, 315, 20) };
-			this.label10 = new Label { Text = "Access key:", Bounds = new Rectangle(10, 184, 85, 20) };
+			this.label10 = Form1.Label("Access key:", 10, 184);
 			this.textBox7 = new TextBox { Bounds = new Rectangle(98, 181, 40, 20) };
 			this.openFileDialog1 = new OpenFileDialog { Filter = "All files (*.*)|*.*" };
 			this.comboBox1.Items.AddRange(new object[] { "http://", "https://", "ftp://", "mailto:", "file://", "none" });

@@ -72,25 +72,25 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label3 = new Label { Text = "Source:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label3 = Form1.Label("Source:", 12, 15);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
 			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
 			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
-			this.label1 = new Label { Text = "Width:", Bounds = new Rectangle(12, 66, 95, 20) };
+			this.label1 = Form1.Label("Width:", 12, 66);
 			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
-			this.label2 = new Label { Text = "Height:", Bounds = new Rectangle(200, 66, 60, 20) };
+			this.label2 = Form1.Label("Height:", 200, 66);
 			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(265, 63, 70, 20), Maximum = 10000 };
-			this.label4 = new Label { Text = "Align:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.label4 = Form1.Label("Align:", 12, 93);
 			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 90, 200, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label5 = new Label { Text = "Alt:", Bounds = new Rectangle(12, 120, 95, 20) };
+			this.label5 = Form1.Label("Alt:", 12, 120);
 			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 117, 200, 20) };
-			this.label6 = new Label { Text = "Title:", Bounds = new Rectangle(12, 147, 95, 20) };
+			this.label6 = Form1.Label("Title:", 12, 147);
 			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 144, 200, 20) };
-			this.label7 = new Label { Text = "Border:", Bounds = new Rectangle(12, 174, 95, 20) };
+			this.label7 = Form1.Label("Border:", 12, 174);
 			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 171, 200, 20) };
-			this.label8 = new Label { Text = "HSpace:", Bounds = new Rectangle(12, 201, 95, 20) };
+			this.label8 = Form1.Label("HSpace:", 12, 201);
 			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 198, 200, 20) };
-			this.label9 = new Label { Text = "VSpace:", Bounds = new Rectangle(12, 228, 95, 20) };
+			this.label9 = Form1.Label("VSpace:", 12, 228);
 			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 225, 200, 20) };
 			this.openFileDialog1 = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*" };
 			this.comboBox1.Items.AddRange(new object[] { "", "left", "right", "top", "middle", "bottom" });

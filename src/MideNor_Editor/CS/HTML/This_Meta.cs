@@ -37,9 +37,9 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label1 = new Label { Text = "Name:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label1 = Form1.Label("Name:", 12, 15);
 			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 12, 250, 21) };
-			this.label2 = new Label { Text = "Content:", Bounds = new Rectangle(12, 42, 95, 20) };
+			this.label2 = Form1.Label("Content:", 12, 42);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 39, 250, 20) };
 			this.comboBox1.Items.AddRange(new object[] { "keywords", "description", "author", "robots", "generator" });
 			Form1.SetUpDialog(this, "Meta", 372, 107, out this.button1, out this.button2, this.label1, this.comboBox1, this.label2, this.textBox1);

@@ -66,17 +66,17 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.label3 = new Label { Text = "Address:", Bounds = new Rectangle(12, 15, 95, 20) };
+			this.label3 = Form1.Label("Address:", 12, 15);
 			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
 			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
 			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
-			this.label4 = new Label { Text = "Window name:", Bounds = new Rectangle(12, 66, 95, 20) };
+			this.label4 = Form1.Label("Window name:", 12, 66);
 			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 63, 200, 20) };
-			this.label1 = new Label { Text = "Width:", Bounds = new Rectangle(12, 93, 95, 20) };
+			this.label1 = Form1.Label("Width:", 12, 93);
 			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 90, 70, 20), Maximum = 10000 };
-			this.label2 = new Label { Text = "Height:", Bounds = new Rectangle(200, 93, 60, 20) };
+			this.label2 = Form1.Label("Height:", 200, 93);
 			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(265, 90, 70, 20), Maximum = 10000 };
-			this.label5 = new Label { Text = "Show:", Bounds = new Rectangle(12, 120, 95, 20) };
+			this.label5 = Form1.Label("Show:", 12, 120);
 			this.checkBox2 = new CheckBox { Text = "toolbar", Bounds = new Rectangle(110, 117, 90, 20) };
 			this.checkBox3 = new CheckBox { Text = "location", Bounds = new Rectangle(200, 117, 90, 20) };
 			this.checkBox4 = new CheckBox { Text = "status", Bounds = new Rectangle(290, 117, 90, 20) };
