@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Drawing;
 
 using C1.Win.C1Command;
 using WeifenLuo.WinFormsUI.Docking;
@@ -40,18 +39,22 @@ namespace TabbedEditor
 		{
 			this.components = new Container();
 			this.ListView1 = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
-			this.hd = new ColumnHeader { Text = "Character", Width = 60 };
-			this.desc = new ColumnHeader { Text = "HTML", Width = 70 };
-			this.val = new ColumnHeader { Text = "Decimal", Width = 60 };
-			this.unic = new ColumnHeader { Text = "Hex", Width = 60 };
 			this.ContextMenuStrip1 = new ContextMenuStrip(this.components);
-			this.ToolStripMenuItem1 = new ToolStripMenuItem("Insert HTML entity", null, (s, e) => this.InsertColumn(1));
-			this.ToolStripMenuItem2 = new ToolStripSeparator();
-			this.ToolStripMenuItem6 = new ToolStripMenuItem("Insert character", null, (s, e) => this.InsertColumn(0));
-			this.ToolStripMenuItem7 = new ToolStripMenuItem("Insert decimal code", null, (s, e) => this.InsertColumn(2));
-			this.ToolStripMenuItem8 = new ToolStripMenuItem("Insert hexadecimal code", null, (s, e) => this.InsertColumn(3));
-			this.ContextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.ToolStripMenuItem1, this.ToolStripMenuItem2, this.ToolStripMenuItem6, this.ToolStripMenuItem7, this.ToolStripMenuItem8 });
-			this.ListView1.Columns.AddRange(new ColumnHeader[] { this.hd, this.desc, this.val, this.unic });
+			this.ContextMenuStrip1.Items.AddRange(new ToolStripItem[]
+			{
+				this.ToolStripMenuItem1 = new ToolStripMenuItem("Insert HTML entity", null, (s, e) => this.InsertColumn(1)),
+				this.ToolStripMenuItem2 = new ToolStripSeparator(),
+				this.ToolStripMenuItem6 = new ToolStripMenuItem("Insert character", null, (s, e) => this.InsertColumn(0)),
+				this.ToolStripMenuItem7 = new ToolStripMenuItem("Insert decimal code", null, (s, e) => this.InsertColumn(2)),
+				this.ToolStripMenuItem8 = new ToolStripMenuItem("Insert hexadecimal code", null, (s, e) => this.InsertColumn(3))
+			});
+			this.ListView1.Columns.AddRange(new ColumnHeader[]
+			{
+				this.hd = new ColumnHeader { Text = "Character", Width = 60 },
+				this.desc = new ColumnHeader { Text = "HTML", Width = 70 },
+				this.val = new ColumnHeader { Text = "Decimal", Width = 60 },
+				this.unic = new ColumnHeader { Text = "Hex", Width = 60 }
+			});
 			for (int code = 160; code < 256; code++)
 			{
 				this.ListView1.Items.Add(new ListViewItem(new string[] { ((char)code).ToString(), "&" + Entities[code - 160] + ";", "&#" + code + ";", "&#x" + code.ToString("X") + ";" }));

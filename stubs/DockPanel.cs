@@ -21,7 +21,6 @@ namespace WeifenLuo.WinFormsUI.Docking
 		public DockPanel()
 		{
 			base.Controls.Add(this.tabs);
-			base.Controls.Add(new Splitter { Dock = DockStyle.Right });
 			base.Controls.Add(this.right);
 		}
 

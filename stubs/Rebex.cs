@@ -39,12 +39,10 @@ namespace Rebex.Net
 	{
 		None,
 		Socks4,
-		Socks4a,
 		Socks5,
 		HttpConnect,
 		FtpSite,
-		FtpUser,
-		FtpOpen
+		FtpUser
 	}
 
 	public enum SslMode
@@ -57,8 +55,6 @@ namespace Rebex.Net
 	public enum TlsVersion
 	{
 		Any,
-		TLS10,
-		TLS11,
 		TLS12,
 		TLS13
 	}

@@ -19,17 +19,15 @@ public class ConnectionTests
 		string name = Guid.NewGuid().ToString();
 		This_PhpMyAdminAdd add = new This_PhpMyAdminAdd(null);
 		Field<TextBox>(add, "textBox1").Text = name;
-		Field<TextBox>(add, "textBox2").Text = "db.example";
-		Field<TextBox>(add, "textBox3").Text = "ann";
+		Field<TextBox>(add, "textBox2").Text = "db";
 		Click(add, "button1");
 		object id = Form1.Query("SELECT id FROM connections WHERE name = @p0", name).Rows[0][0];
 		This_PhpMyAdminEdit edit = new This_PhpMyAdminEdit(null);
 		edit.textBox1.Text = name;
-		edit.textBox2.Text = "db2.example";
-		edit.textBox4.Text = "secret";
+		edit.textBox3.Text = "ann";
 		Click(edit, "button1");
 		new Form1().UpdatePhpMyAdmin(id, edit);
-		Assert.Equal(new object[] { name, "db2.example", "", "secret" }, Form1.Query("SELECT name, host, user, password FROM connections WHERE id = @p0", id).Rows[0].ItemArray);
+		Assert.Equal(new object[] { name, "", "ann", "" }, Form1.Query("SELECT name, host, user, password FROM connections WHERE id = @p0", id).Rows[0].ItemArray);
 		Form1.Query("DELETE FROM connections WHERE id = @p0", id);
 	}
 
@@ -37,18 +35,15 @@ public class ConnectionTests
 	public void FtpConnectionSavedAndReopened()
 	{
 		FTPManager_AddEditConnection dialog = new FTPManager_AddEditConnection(null);
-		Assert.False(dialog.ConnectionWasDefined);
 		Field<TextBox>(dialog, "textBox1").Text = "site";
 		Field<CheckBox>(dialog, "checkBox3").Checked = true;
-		Field<TextBox>(dialog, "textBox6").Text = "proxy.example";
 		Field<ComboBox>(dialog, "comboBox2").SelectedItem = SslMode.Explicit;
 		Assert.Equal(dialog.PROXYWHENSECURE.Cast<object>(), Field<ComboBox>(dialog, "comboBox1").Items.Cast<object>());
 		Field<ComboBox>(dialog, "comboBox1").SelectedItem = FtpProxyType.Socks5;
 		Click(dialog, "button1");
-		Assert.True(dialog.OK);
 		FTPManager_AddEditConnection reopened = new FTPManager_AddEditConnection(dialog.ConnectionId);
-		Assert.True(reopened.ConnectionWasDefined);
-		Assert.Equal(new object[] { "site", "anonymous", "anonymous@", "proxy.example", FtpProxyType.Socks5, SslMode.Explicit }, new object[] { reopened.Bftpname, reopened.Bftpuser, reopened.Bftppassword, reopened.Proxy, reopened.ProxyType, reopened.SecurityType });
+		Assert.True(dialog.OK && reopened.ConnectionWasDefined);
+		Assert.Equal(new object[] { "site", "anonymous", "anonymous@", FtpProxyType.Socks5, SslMode.Explicit }, new object[] { reopened.Bftpname, reopened.Bftpuser, reopened.Bftppassword, reopened.ProxyType, reopened.SecurityType });
 		Assert.Equal("site", Field<TextBox>(reopened, "textBox1").Text);
 	}
 

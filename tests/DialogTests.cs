@@ -12,101 +12,44 @@ public class DialogTests
 
 	private static Form1 form = MainWindow();
 
-	// Sets a control of a dialog as a user would: ticks a check box, picks an item, types a number or a text.
-	private static void Set(object dialog, string name, object value)
+	// Fills a dialog's controls as a user would (name, value, ...), clicks OK and returns its result.
+	private static string Run<T>(T dialog, string ok, Func<T, string> result, params object[] inputs)
 	{
-		Control control = Field<Control>(dialog, name);
-		if (control is CheckBox box) box.Checked = (bool)value;
-		else if (control is ComboBox list) list.SelectedItem = value;
-		else if (control is NumericUpDown number) number.Value = (int)value;
-		else control.Text = (string)value;
+		for (int i = 0; i < inputs.Length; i += 2)
+		{
+			Control control = Field<Control>(dialog, (string)inputs[i]);
+			if (control is CheckBox box) box.Checked = (bool)inputs[i + 1];
+			else if (control is ComboBox list) list.SelectedItem = inputs[i + 1];
+			else if (control is NumericUpDown number) number.Value = (int)inputs[i + 1];
+			else control.Text = (string)inputs[i + 1];
+		}
+		Click(dialog, ok);
+		return result(dialog);
 	}
 
 	[Fact]
-	public void Table()
-	{
-		This_Table dialog = new This_Table(form);
-		Set(dialog, "numericUpDown1", 1);
-		Set(dialog, "numericUpDown2", 2);
-		Set(dialog, "comboBox1", "center");
-		Set(dialog, "textBox2", "1");
-		Click(dialog, "button1");
-		Assert.Equal("<table align=\"center\" border=\"1\">" + NewLine + "<tr><td></td><td></td></tr>" + NewLine + "</table>", dialog.ReturnTable);
-	}
+	public void Table() => Assert.Equal("<table align=\"center\" border=\"1\">" + NewLine + "<tr><td></td><td></td></tr>" + NewLine + "</table>", Run(new This_Table(form), "button1", d => d.ReturnTable, "numericUpDown1", 1, "comboBox1", "center", "textBox2", "1"));
 
 	[Fact]
-	public void Meta()
-	{
-		This_Meta dialog = new This_Meta(form);
-		Set(dialog, "comboBox1", "author");
-		Set(dialog, "textBox1", "Ann");
-		Click(dialog, "button1");
-		Assert.Equal("<meta name=\"author\" content=\"Ann\" />", dialog.ReturnMeta);
-	}
+	public void Meta() => Assert.Equal("<meta name=\"author\" content=\"Ann\" />", Run(new This_Meta(form), "button1", d => d.ReturnMeta, "comboBox1", "author", "textBox1", "Ann"));
 
 	[Fact]
-	public void ImageLeavesEmptyAttributesOut()
-	{
-		This_Image dialog = new This_Image(form);
-		Set(dialog, "textBox1", "a.png");
-		Set(dialog, "numericUpDown1", 20);
-		Set(dialog, "textBox2", "A");
-		Click(dialog, "button2");
-		Assert.Equal("<img src=\"a.png\" width=\"20\" alt=\"A\" />", dialog.ReturnImage);
-	}
+	public void ImageLeavesEmptyAttributesOut() => Assert.Equal("<img src=\"a.png\" width=\"20\" alt=\"A\" />", Run(new This_Image(form), "button2", d => d.ReturnImage, "textBox1", "a.png", "numericUpDown1", 20, "textBox2", "A"));
 
 	[Fact]
-	public void Hyperlink()
-	{
-		This_Hyperlink dialog = new This_Hyperlink(form);
-		Set(dialog, "comboBox1", "mailto:");
-		Set(dialog, "textBox1", "a@b.c");
-		Set(dialog, "comboBox2", "_blank");
-		Set(dialog, "textBox2", "Mail");
-		Set(dialog, "textBox4", "m");
-		Click(dialog, "button2");
-		Assert.Equal("<a href=\"mailto:a@b.c\" target=\"_blank\" id=\"m\">Mail</a>", dialog.ReturnHyperlink);
-	}
+	public void Hyperlink() => Assert.Equal("<a href=\"mailto:a@b.c\" target=\"_blank\" id=\"m\">Mail</a>", Run(new This_Hyperlink(form), "button2", d => d.ReturnHyperlink, "comboBox1", "mailto:", "textBox1", "a@b.c", "comboBox2", "_blank", "textBox2", "Mail", "textBox4", "m"));
 
 	[Fact]
-	public void IFrame()
-	{
-		This_IFrame dialog = new This_IFrame(form);
-		Set(dialog, "textBox1", "p.html");
-		Set(dialog, "numericUpDown2", 50);
-		Click(dialog, "button2");
-		Assert.Equal("<iframe src=\"p.html\" height=\"50\"></iframe>", dialog.RetunrIFrame);
-	}
+	public void IFrame() => Assert.Equal("<iframe src=\"p.html\" height=\"50\"></iframe>", Run(new This_IFrame(form), "button2", d => d.RetunrIFrame, "textBox1", "p.html", "numericUpDown2", 50));
 
 	[Fact]
-	public void Flash()
-	{
-		This_Flash dialog = new This_Flash(form);
-		Set(dialog, "textBox1", "m.swf");
-		Click(dialog, "button2");
-		Assert.Equal("<object type=\"application/x-shockwave-flash\" data=\"m.swf\"><param name=\"movie\" value=\"m.swf\" /></object>", dialog.ReturnFlash);
-	}
+	public void Flash() => Assert.Equal("<object type=\"application/x-shockwave-flash\" data=\"m.swf\"><param name=\"movie\" value=\"m.swf\" /></object>", Run(new This_Flash(form), "button2", d => d.ReturnFlash, "textBox1", "m.swf"));
 
 	[Fact]
-	public void WindowOpen()
-	{
-		This_WindowOpenJavaScript dialog = new This_WindowOpenJavaScript(form);
-		Set(dialog, "textBox1", "p.html");
-		Set(dialog, "textBox2", "w");
-		Set(dialog, "numericUpDown1", 300);
-		Set(dialog, "checkBox3", true);
-		Click(dialog, "button2");
-		Assert.Equal("window.open('p.html', 'w', 'width=300,toolbar=no,location=yes,status=no,menubar=no,scrollbars=no,resizable=no');", dialog.ReturnWindowOpen);
-	}
+	public void WindowOpen() => Assert.Equal("window.open('p.html', 'w', 'width=300,toolbar=no,location=yes,status=no,menubar=no,scrollbars=no,resizable=no');", Run(new This_WindowOpenJavaScript(form), "button2", d => d.ReturnWindowOpen, "textBox1", "p.html", "textBox2", "w", "numericUpDown1", 300, "checkBox3", true));
 
 	[Fact]
-	public void GoTo()
-	{
-		This_GoToJavaScript dialog = new This_GoToJavaScript(form);
-		Set(dialog, "textBox1", "p.html");
-		Click(dialog, "button1");
-		Assert.Equal("window.location.href = 'p.html';", dialog.ReturnGoTo);
-	}
+	public void GoTo() => Assert.Equal("window.location.href = 'p.html';", Run(new This_GoToJavaScript(form), "button1", d => d.ReturnGoTo, "textBox1", "p.html"));
 
 	[Fact]
 	public void PathIsRelativeToTheSavedDocumentOnly()
@@ -123,43 +66,18 @@ public class DialogTests
 	public void ImportRule()
 	{
 		This_ImportRuleCss dialog = new This_ImportRuleCss(form);
-		Set(dialog, "textBox1", "s.css");
-		Click(dialog, "button2");
-		Assert.Equal("@import url(\"s.css\");", dialog.ReturnImport);
-		Set(dialog, "checkBox6", true);
-		Set(dialog, "checkBox8", true);
-		Click(dialog, "button2");
-		Assert.Equal("@import url(\"s.css\") print, screen;", dialog.ReturnImport);
+		Assert.Equal("@import url(\"s.css\");", Run(dialog, "button2", d => d.ReturnImport, "textBox1", "s.css"));
+		Assert.Equal("@import url(\"s.css\") print, screen;", Run(dialog, "button2", d => d.ReturnImport, "checkBox6", true, "checkBox8", true));
 	}
 
 	[Fact]
-	public void MediaRule()
-	{
-		This_MediaRuleCss dialog = new This_MediaRuleCss(form);
-		Set(dialog, "checkBox10", true);
-		Click(dialog, "button1");
-		Assert.Equal("@media tv {" + NewLine + "}", dialog.ReturnMedia);
-	}
+	public void MediaRule() => Assert.Equal("@media tv {" + NewLine + "}", Run(new This_MediaRuleCss(form), "button1", d => d.ReturnMedia, "checkBox10", true));
 
 	[Fact]
-	public void LinkToStyleSheet()
-	{
-		This_LinkToStyleCss dialog = new This_LinkToStyleCss(form);
-		Set(dialog, "textBox1", "s.css");
-		Click(dialog, "button2");
-		Assert.Equal("<link rel=\"stylesheet\" type=\"text/css\" href=\"s.css\" />", dialog.ReturnLink);
-	}
+	public void LinkToStyleSheet() => Assert.Equal("<link rel=\"stylesheet\" type=\"text/css\" href=\"s.css\" />", Run(new This_LinkToStyleCss(form), "button2", d => d.ReturnLink, "textBox1", "s.css"));
 
 	[Fact]
-	public void BoxContent()
-	{
-		This_EditAddBoxContent dialog = new This_EditAddBoxContent(form);
-		Set(dialog, "textBox1", "bold");
-		Set(dialog, "textBox2", "<b>");
-		Set(dialog, "textBox3", "</b>");
-		Click(dialog, "button1");
-		Assert.Equal("bold <b> </b>", dialog.Brief + " " + dialog.Before + " " + dialog.After);
-	}
+	public void BoxContent() => Assert.Equal("b <b> </b>", Run(new This_EditAddBoxContent(form), "button1", d => d.Brief + " " + d.Before + " " + d.After, "textBox1", "b", "textBox2", "<b>", "textBox3", "</b>"));
 
 	[Fact]
 	public void AnsiPanelInsertsEntitiesAndCodesAtTheCaret()

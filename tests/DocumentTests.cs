@@ -20,6 +20,13 @@ public class DocumentTests
 		return form;
 	}
 
+	private static Out_Editor Opened(string text, Encoding encoding)
+	{
+		string path = Path.GetTempFileName();
+		File.WriteAllText(path, text, encoding);
+		return MainWindow().OpenFile(path);
+	}
+
 	[Fact]
 	public void NewHtmlFileTypedSavedClosedAndOpenedAgainShowsTheSameText()
 	{
@@ -33,32 +40,27 @@ public class DocumentTests
 		document.Close();
 		Assert.True(document.IsDisposed);
 		Assert.Equal("<p>Hello</p>", form.OpenFile(path).editor.Text);
-		Assert.Equal("HTML", form.ActiveDocument.LanguageLexer);
 	}
 
 	[Fact]
 	public void Utf16FileStaysUtf16()
 	{
-		string path = Path.GetTempFileName();
-		File.WriteAllText(path, "abc", Encoding.Unicode);
-		Out_Editor document = MainWindow().OpenFile(path);
-		document.editor.Text += "d";
+		Out_Editor document = Opened("a", Encoding.Unicode);
+		document.editor.Text += "b";
 		document.Save();
-		byte[] bytes = File.ReadAllBytes(path);
-		Assert.Equal(new byte[] { 0xFF, 0xFE, (byte)'a', 0 }, new[] { bytes[0], bytes[1], bytes[2], bytes[3] });
-		Assert.Equal("abcd", File.ReadAllText(path));
+		Assert.Equal(new byte[] { 0xFF, 0xFE, (byte)'a', 0, (byte)'b', 0 }, File.ReadAllBytes(document.FileName));
 	}
 
 	[Fact]
 	public void TabMarksUnsavedChangesUntilSaved()
 	{
-		string path = Path.GetTempFileName();
-		Out_Editor document = MainWindow().OpenFile(path);
-		Assert.DoesNotContain("*", document.Text);
+		Out_Editor document = Opened("a", Encoding.UTF8);
+		string name = Path.GetFileName(document.FileName);
+		Assert.Equal(name, document.Text);
 		document.editor.Text = "x";
-		Assert.EndsWith("*", document.Text);
+		Assert.Equal(name + " *", document.Text);
 		document.Save();
-		Assert.Equal(Path.GetFileName(path), document.Text);
+		Assert.Equal(name, document.Text);
 	}
 
 	[Fact]

@@ -9,17 +9,14 @@ using Xunit;
 
 public class RuntimeTests
 {
-	// Packs a stream of bits, written in the order they are read, into bytes (least significant bit first).
+	// Packs bits, in the order they are read, into bytes (least significant bit first).
 	private static byte[] Bits(string bits)
 	{
 		bits = bits.Replace(" ", "");
 		byte[] bytes = new byte[(bits.Length + 7) / 8];
 		for (int i = 0; i < bits.Length; i++)
 		{
-			if (bits[i] == '1')
-			{
-				bytes[i / 8] |= (byte)(1 << (i % 8));
-			}
+			bytes[i / 8] |= (byte)(bits[i] == '1' ? 1 << (i % 8) : 0);
 		}
 		return bytes;
 	}
@@ -67,20 +64,14 @@ public class RuntimeTests
 		Assert.Equal("abc", Encoding.ASCII.GetString(XorStreamDecoder.DecodeStream(Payload(true, StoredAbc)).ToArray()));
 	}
 
-	[Fact]
-	public void DecryptUndoesItself()
-	{
-		Assert.NotEqual("abc", StringCrypt.Decrypt("abc", 63040));
-		Assert.Equal("abc", StringCrypt.Decrypt(StringCrypt.Decrypt("abc", 63040), 63040));
-	}
-
 	private static int IndexOf(MethodInfo method) => method.MetadataToken - 0x06000000;
 
 	[Fact]
-	public void InvokesStaticAndInstanceMethodsByIndexAndKeepsTheInvoker()
+	public void DecryptsAndInvokesStaticAndInstanceMethodsByIndexKeepingTheInvoker()
 	{
 		int decrypt = IndexOf(typeof(StringCrypt).GetMethod("Decrypt"));
-		Assert.Equal(StringCrypt.Decrypt("abc", 7), MethodCache.Invoke(decrypt, null, "abc", 7));
+		Assert.NotEqual("abc", StringCrypt.Decrypt("abc", 63040));
+		Assert.Equal("abc", MethodCache.Invoke(decrypt, null, StringCrypt.Decrypt("abc", 63040), 63040));
 		IntList list = new IntList();
 		int add = IndexOf(typeof(IntList).GetMethod("Add"));
 		Assert.Equal(0, MethodCache.Invoke(add, list, 5));

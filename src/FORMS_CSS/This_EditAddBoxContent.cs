@@ -54,12 +54,12 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label1 = Form1.Label("Name:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 250, 20) };
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 250);
 			this.label2 = Form1.Label("Before:", 12, 42);
 			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 39, 250, 60), Multiline = true };
 			this.label3 = Form1.Label("After:", 12, 108);
 			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 105, 250, 60), Multiline = true };
-			Form1.SetUpDialog(this, "Box content", 372, 212, out this.button1, out this.button2, this.label1, this.textBox1, this.label2, this.textBox2, this.label3, this.textBox3);
+			Form1.SetUpDialog(this, "Box content", 372, 212, out this.button1, out this.button2);
 			this.button1.Click += (s, e) =>
 			{
 				this.Brief = this.textBox1.Text;

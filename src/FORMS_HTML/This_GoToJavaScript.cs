@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_GoToJavaScript : Form
@@ -34,8 +33,8 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label1 = Form1.Label("Address:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 250, 20) };
-			Form1.SetUpDialog(this, "Go to", 372, 80, out this.button1, out this.button2, this.label1, this.textBox1);
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 250);
+			Form1.SetUpDialog(this, "Go to", 372, 80, out this.button1, out this.button2);
 			this.button1.Click += (s, e) => this.ReturnGoTo = "window.location.href = '" + this.textBox1.Text + "';";
 		}
 	}

@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System;
 	using System.Linq;
 	using System.Windows.Forms;
@@ -68,29 +67,29 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label8 = Form1.Label("Rows:", 12, 15);
-			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 12, 60, 20), Minimum = 1, Value = 2 };
+			this.numericUpDown1 = Form1.At(new NumericUpDown { Minimum = 1, Value = 2 }, 110, 12, 60);
 			this.label9 = Form1.Label("Columns:", 190, 15);
-			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(255, 12, 60, 20), Minimum = 1, Value = 2 };
+			this.numericUpDown2 = Form1.At(new NumericUpDown { Minimum = 1, Value = 2 }, 255, 12, 60);
 			this.label1 = Form1.Label("Align:", 12, 42);
-			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 39, 205, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+			this.comboBox1 = Form1.At(new ComboBox(), 110, 39, 205);
 			this.label2 = Form1.Label("Width:", 12, 69);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 66, 205, 20) };
+			this.textBox1 = Form1.At(new TextBox(), 110, 66, 205);
 			this.label3 = Form1.Label("Border:", 12, 96);
-			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 93, 205, 20) };
+			this.textBox2 = Form1.At(new TextBox(), 110, 93, 205);
 			this.label4 = Form1.Label("Cellpadding:", 12, 123);
-			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 120, 205, 20) };
+			this.textBox3 = Form1.At(new TextBox(), 110, 120, 205);
 			this.label5 = Form1.Label("Cellspacing:", 12, 150);
-			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 147, 205, 20) };
+			this.textBox4 = Form1.At(new TextBox(), 110, 147, 205);
 			this.label6 = Form1.Label("Background:", 12, 177);
-			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 174, 205, 20) };
+			this.textBox5 = Form1.At(new TextBox(), 110, 174, 205);
 			this.label7 = Form1.Label("Summary:", 12, 204);
-			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 201, 205, 20) };
+			this.textBox6 = Form1.At(new TextBox(), 110, 201, 205);
 			this.comboBox1.Items.AddRange(new object[] { "", "left", "center", "right" });
-			Form1.SetUpDialog(this, "Table", 327, 270, out this.button1, out this.button2, this.label8, this.numericUpDown1, this.label9, this.numericUpDown2, this.label1, this.comboBox1, this.label2, this.textBox1, this.label3, this.textBox2, this.label4, this.textBox3, this.label5, this.textBox4, this.label6, this.textBox5, this.label7, this.textBox6);
+			Form1.SetUpDialog(this, "Table", 327, 270, out this.button1, out this.button2);
 			this.button1.Click += (s, e) =>
 			{
 				string row = "<tr>" + string.Concat(Enumerable.Repeat("<td></td>", (int)this.numericUpDown2.Value)) + "</tr>" + Environment.NewLine;
-				this.ReturnTable = "<table" + Form1.Attribute("align", this.comboBox1.Text) + Form1.Attribute("width", this.textBox1.Text) + Form1.Attribute("border", this.textBox2.Text) + Form1.Attribute("cellpadding", this.textBox3.Text) + Form1.Attribute("cellspacing", this.textBox4.Text) + Form1.Attribute("bgcolor", this.textBox5.Text) + Form1.Attribute("summary", this.textBox6.Text) + ">" + Environment.NewLine + string.Concat(Enumerable.Repeat(row, (int)this.numericUpDown1.Value)) + "</table>";
+				this.ReturnTable = "<table" + Form1.Attributes("align", this.comboBox1.Text, "width", this.textBox1.Text, "border", this.textBox2.Text, "cellpadding", this.textBox3.Text, "cellspacing", this.textBox4.Text, "bgcolor", this.textBox5.Text, "summary", this.textBox6.Text) + ">" + Environment.NewLine + string.Concat(Enumerable.Repeat(row, (int)this.numericUpDown1.Value)) + "</table>";
 			};
 		}
 	}

@@ -2,8 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
-	using System.Linq;
 	using System.Data.SQLite;
 	using System.Windows.Forms;
 
@@ -64,30 +62,22 @@ namespace TabbedEditor
 		}
 
 		// The four labelled boxes of a connection: name, host, user name and password.
-		internal static void SetUpConnectionDialog(Form dialog, string title, TextBox[] boxes, Label[] labels, out Button ok, out Button cancel)
+		internal static void SetUpConnectionDialog(Form dialog, string title, out TextBox name, out TextBox host, out TextBox user, out TextBox password, out Label label1, out Label label2, out Label label3, out Label label4, out Button ok, out Button cancel)
 		{
-			string[] names = new string[] { "Name:", "Host:", "User name:", "Password:" };
-			for (int i = 0; i < 4; i++)
-			{
-				labels[i].Text = names[i];
-				labels[i].Bounds = new Rectangle(12, 15 + 27 * i, 95, 20);
-				boxes[i].Bounds = new Rectangle(110, 12 + 27 * i, 200, 20);
-			}
-			boxes[3].UseSystemPasswordChar = true;
-			Form1.SetUpDialog(dialog, title, 322, 155, out ok, out cancel, labels.Concat<Control>(boxes).ToArray());
+			label1 = Form1.Label("Name:", 12, 15);
+			name = Form1.At(new TextBox(), 110, 12, 200);
+			label2 = Form1.Label("Host:", 12, 42);
+			host = Form1.At(new TextBox(), 110, 39, 200);
+			label3 = Form1.Label("User name:", 12, 69);
+			user = Form1.At(new TextBox(), 110, 66, 200);
+			label4 = Form1.Label("Password:", 12, 96);
+			password = Form1.At(new TextBox { UseSystemPasswordChar = true }, 110, 93, 200);
+			Form1.SetUpDialog(dialog, title, 322, 155, out ok, out cancel);
 		}
 
 		private void InitializeComponent()
 		{
-			this.textBox1 = new TextBox();
-			this.textBox2 = new TextBox();
-			this.textBox3 = new TextBox();
-			this.textBox4 = new TextBox();
-			this.label1 = new Label();
-			this.label2 = new Label();
-			this.label3 = new Label();
-			this.label4 = new Label();
-			This_PhpMyAdminAdd.SetUpConnectionDialog(this, "Add phpMyAdmin connection", new TextBox[] { this.textBox1, this.textBox2, this.textBox3, this.textBox4 }, new Label[] { this.label1, this.label2, this.label3, this.label4 }, out this.button1, out this.button2);
+			This_PhpMyAdminAdd.SetUpConnectionDialog(this, "Add phpMyAdmin connection", out this.textBox1, out this.textBox2, out this.textBox3, out this.textBox4, out this.label1, out this.label2, out this.label3, out this.label4, out this.button1, out this.button2);
 			this.button1.Click += (s, e) =>
 			{
 				this.Name = this.textBox1.Text;

@@ -62,15 +62,7 @@ namespace TabbedEditor
 
 		private void InitializeComponent()
 		{
-			this.textBox1 = new TextBox();
-			this.textBox2 = new TextBox();
-			this.textBox3 = new TextBox();
-			this.textBox4 = new TextBox();
-			this.label1 = new Label();
-			this.label2 = new Label();
-			this.label3 = new Label();
-			this.label4 = new Label();
-			This_PhpMyAdminAdd.SetUpConnectionDialog(this, "Edit phpMyAdmin connection", new TextBox[] { this.textBox1, this.textBox2, this.textBox3, this.textBox4 }, new Label[] { this.label1, this.label2, this.label3, this.label4 }, out this.button1, out this.button2);
+			This_PhpMyAdminAdd.SetUpConnectionDialog(this, "Edit phpMyAdmin connection", out this.textBox1, out this.textBox2, out this.textBox3, out this.textBox4, out this.label1, out this.label2, out this.label3, out this.label4, out this.button1, out this.button2);
 			this.button1.Click += (s, e) =>
 			{
 				this.Name = this.textBox1.Text;

@@ -29,7 +29,7 @@ namespace Rebex.Samples
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		protected override void WriteMessage(LogLevel level, string message)
 		{
-			// A server's positive reply (2xx) is a success; the rest takes the colour of its level.
+			// A positive reply (2xx) is a success, the rest takes its level's colour.
 			Color color = level == LogLevel.Error ? ErrorColor : level == LogLevel.Warning ? WarningColor : level == LogLevel.Debug ? DebugColor : level == LogLevel.Verbose ? MessageColor : message.StartsWith("Response: 2") ? SuccessColor : InfoColor;
 			this.WriteLine(message, color);
 		}

@@ -9,7 +9,7 @@ namespace App.DynamicDispatch {
 		public Type ReturnType;
 		public Type[] ParameterTypes;
 		public DynamicMethodEmitter(Module module) => this.module = module;
-		// Emits a method that loads its arguments and calls the entry's method (an instance method's instance first).
+		// Loads the arguments (an instance method's instance first) and calls the entry's method.
 		public DynamicMethod EmitDynamicMethod(MethodEntry entry) {
 			var owner = Resolve(entry.Owner);
 			ParameterTypes = entry.Parameters.Select(Resolve).ToArray();

@@ -6,12 +6,11 @@ using System.Reflection.Emit;
 
 namespace App.DynamicDispatch {
 	internal sealed class DynamicTypeFactory {
-		private ModuleBuilder builder;
+		private ModuleBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("DynamicInvokers"), AssemblyBuilderAccess.Run).DefineDynamicModule("DynamicInvokers");
 		public Module MainModule => typeof(DynamicTypeFactory).Module;
 		public Type GetDelegateType(string name, Type returnType, Type[] parameterTypes) => Expression.GetDelegateType(parameterTypes.Concat(new[] { returnType }).ToArray());
-		// An object of a type built here, whose public method named like the DynamicMethod binds it to a target.
+		// An object whose method, named like the DynamicMethod, binds it to a target.
 		public object CreateInvokerInstance(DynamicMethod method, Type delegateType) {
-			if (builder == null) builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("DynamicInvokers"), AssemblyBuilderAccess.Run).DefineDynamicModule("DynamicInvokers");
 			var type = builder.DefineType("Bind" + method.Name, TypeAttributes.Public);
 			var field = type.DefineField("bind", typeof(Func<object, Delegate>), FieldAttributes.Public);
 			var il = type.DefineMethod(method.Name, MethodAttributes.Public, typeof(Delegate), new[] { typeof(object) }).GetILGenerator();

@@ -7,10 +7,10 @@ namespace TabbedEditor
 	using System.Drawing;
 	using System.IO;
 	using System.Linq;
+	using System.Reflection;
 	using System.Windows.Forms;
 	using WeifenLuo.WinFormsUI.Docking;
 
-	// The main window: a menu and a DockPanel that holds the documents.
 	public class Form1 : Form
 	{
 		private MenuStrip menuStrip1;
@@ -36,7 +36,7 @@ namespace TabbedEditor
 		{
 			this.dockPanel1 = new DockPanel { Dock = DockStyle.Fill };
 			this.menuStrip1 = new MenuStrip();
-			this.openFileDialog1 = new OpenFileDialog { Filter = "All files (*.*)|*.*" };
+			this.openFileDialog1 = new OpenFileDialog();
 			ToolStripMenuItem file = new ToolStripMenuItem("&File");
 			file.DropDownItems.Add("&New...", null, (s, e) => this.NewFile());
 			file.DropDownItems.Add("&Open...", null, (s, e) => this.Open());
@@ -73,13 +73,13 @@ namespace TabbedEditor
 			base.ClientSize = new Size(900, 600);
 		}
 
-		// The program's own folder in the user's application data, created on first use.
+		// The program's folder in the user's application data.
 		internal static string DataFolder
 		{
 			get { return Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MideNor Editor")).FullName; }
 		}
 
-		// Runs a statement on the phpMyAdmin connections database, with its values as @p0, @p1, ...
+		// Runs a statement on the phpMyAdmin connections, its values as @p0, @p1, ...
 		internal static DataTable Query(string sql, params object[] values)
 		{
 			using (SQLiteConnection database = new SQLiteConnection("Data Source=" + Path.Combine(Form1.DataFolder, "phpmyadmin.db")))
@@ -92,10 +92,7 @@ namespace TabbedEditor
 					command.Parameters.AddWithValue("@p" + i, values[i]);
 				}
 				DataTable table = new DataTable();
-				using (SQLiteDataReader reader = command.ExecuteReader())
-				{
-					table.Load(reader);
-				}
+				table.Load(command.ExecuteReader());
 				return table;
 			}
 		}
@@ -130,38 +127,43 @@ namespace TabbedEditor
 			Form1.Query("UPDATE connections SET name = @p0, host = @p1, user = @p2, password = @p3 WHERE id = @p4", dialog.Name, dialog.Host, dialog.UserName, dialog.Password, id);
 		}
 
+		internal static T At<T>(T control, int x, int y, int width) where T : Control
+		{
+			control.Location = new Point(x, y);
+			control.Width = width;
+			return control;
+		}
+
 		internal static Label Label(string text, int x, int y)
 		{
 			return new Label { Text = text, Location = new Point(x, y), AutoSize = true };
 		}
 
-		// Lays out a dialog: its title and size, its controls, and OK and Cancel at the bottom right.
-		internal static void SetUpDialog(Form dialog, string title, int width, int height, out Button ok, out Button cancel, params Control[] controls)
+		// Lays out a dialog: title, size, OK and Cancel, and each control of its fields with no parent yet.
+		internal static void SetUpDialog(Form dialog, string title, int width, int height, out Button ok, out Button cancel)
 		{
-			ok = new Button();
-			cancel = new Button();
+			ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(width - 170, height - 33) };
+			cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(width - 87, height - 33) };
 			dialog.Text = title;
 			dialog.ClientSize = new Size(width, height);
 			dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
 			dialog.MaximizeBox = dialog.MinimizeBox = false;
 			dialog.StartPosition = FormStartPosition.CenterParent;
-			ok.Text = "OK";
-			ok.DialogResult = DialogResult.OK;
-			ok.Location = new Point(width - 170, height - 33);
-			cancel.Text = "Cancel";
-			cancel.DialogResult = DialogResult.Cancel;
-			cancel.Location = new Point(width - 87, height - 33);
 			dialog.AcceptButton = ok;
 			dialog.CancelButton = cancel;
-			dialog.Controls.AddRange(controls);
-			dialog.Controls.AddRange(new Control[] { ok, cancel });
+			dialog.Controls.AddRange(dialog.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(dialog)).OfType<Control>().Where(c => c.Parent == null && !(c is Form)).ToArray());
 		}
 
-		// An attribute of a snippet, left out when its field is empty or 0.
-		internal static string Attribute(string name, object value)
+		// A snippet's attributes (name, value, ...), each left out when empty or 0.
+		internal static string Attributes(params object[] pairs)
 		{
-			string text = Convert.ToString(value);
-			return text == "" || text == "0" ? "" : " " + name + "=\"" + text + "\"";
+			string attributes = "";
+			for (int i = 0; i < pairs.Length; i += 2)
+			{
+				string text = Convert.ToString(pairs[i + 1]);
+				attributes += text == "" || text == "0" ? "" : " " + pairs[i] + "=\"" + text + "\"";
+			}
+			return attributes;
 		}
 
 		internal void InsertFromDialog<T>(T dialog, Func<T, string> result) where T : Form
@@ -184,7 +186,7 @@ namespace TabbedEditor
 			}
 		}
 
-		// Puts the file chosen in the dialog into the box, relative to the active document when asked.
+		// Puts the chosen file into the box, relative to the active document when asked.
 		internal bool Browse(OpenFileDialog dialog, CheckBox relative, TextBox box)
 		{
 			if (dialog.ShowDialog(this) != DialogResult.OK)

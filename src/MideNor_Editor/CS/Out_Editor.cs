@@ -145,27 +145,29 @@ namespace TabbedEditor
 		{
 			this.components = new Container();
 			this.editor = new EditControl { Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 10f) };
-			this.saveFileDialog1 = new SaveFileDialog { Filter = "All files (*.*)|*.*" };
+			this.saveFileDialog1 = new SaveFileDialog();
 			this.contextMenuStrip1 = new ContextMenuStrip(this.components);
-			this.toolStripMenuItem1 = new ToolStripMenuItem("Undo", null, (s, e) => this.editor.Undo());
-			this.toolStripSeparator1 = new ToolStripSeparator();
-			this.toolStripMenuItem2 = new ToolStripMenuItem("Cut", null, (s, e) => this.editor.Cut());
-			this.toolStripMenuItem3 = new ToolStripMenuItem("Copy", null, (s, e) => this.editor.Copy());
-			this.toolStripSeparator2 = new ToolStripSeparator();
-			this.toolStripMenuItem4 = new ToolStripMenuItem("Paste", null, (s, e) => this.editor.Paste());
-			this.toolStripMenuItem5 = new ToolStripMenuItem("Delete", null, (s, e) => this.editor.SelectedText = "");
-			this.toolStripMenuItem6 = new ToolStripMenuItem("Select All", null, (s, e) => this.editor.SelectAll());
-			this.toolStripSeparator3 = new ToolStripSeparator();
-			this.toolStripMenuItem7 = new ToolStripMenuItem("Save", null, (s, e) => this.Save());
-			this.toolStripMenuItem8 = new ToolStripMenuItem("Save As...", null, (s, e) => this.SaveAs());
-			this.toolStripSeparator4 = new ToolStripSeparator();
-			this.toolStripMenuItem9 = new ToolStripMenuItem("Close", null, (s, e) => base.Close());
-			this.toolStripSeparator5 = new ToolStripSeparator();
-			this.toolStripMenuItem10 = new ToolStripMenuItem("Table...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Table(this.mainForm), d => d.ReturnTable));
-			this.toolStripMenuItem11 = new ToolStripMenuItem("Hyperlink...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Hyperlink(this.mainForm), d => d.ReturnHyperlink));
-			this.toolStripMenuItem12 = new ToolStripMenuItem("Image...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Image(this.mainForm), d => d.ReturnImage));
-			this.toolStripSeparator6 = new ToolStripSeparator();
-			this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripSeparator1, this.toolStripMenuItem2, this.toolStripMenuItem3, this.toolStripSeparator2, this.toolStripMenuItem4, this.toolStripMenuItem5, this.toolStripMenuItem6, this.toolStripSeparator3, this.toolStripMenuItem7, this.toolStripMenuItem8, this.toolStripSeparator4, this.toolStripMenuItem9, this.toolStripSeparator5, this.toolStripMenuItem10, this.toolStripMenuItem11, this.toolStripMenuItem12, this.toolStripSeparator6 });
+			this.contextMenuStrip1.Items.AddRange(new ToolStripItem[]
+			{
+				this.toolStripMenuItem1 = new ToolStripMenuItem("Undo", null, (s, e) => this.editor.Undo()),
+				this.toolStripSeparator1 = new ToolStripSeparator(),
+				this.toolStripMenuItem2 = new ToolStripMenuItem("Cut", null, (s, e) => this.editor.Cut()),
+				this.toolStripMenuItem3 = new ToolStripMenuItem("Copy", null, (s, e) => this.editor.Copy()),
+				this.toolStripSeparator2 = new ToolStripSeparator(),
+				this.toolStripMenuItem4 = new ToolStripMenuItem("Paste", null, (s, e) => this.editor.Paste()),
+				this.toolStripMenuItem5 = new ToolStripMenuItem("Delete", null, (s, e) => this.editor.SelectedText = ""),
+				this.toolStripMenuItem6 = new ToolStripMenuItem("Select All", null, (s, e) => this.editor.SelectAll()),
+				this.toolStripSeparator3 = new ToolStripSeparator(),
+				this.toolStripMenuItem7 = new ToolStripMenuItem("Save", null, (s, e) => this.Save()),
+				this.toolStripMenuItem8 = new ToolStripMenuItem("Save As...", null, (s, e) => this.SaveAs()),
+				this.toolStripSeparator4 = new ToolStripSeparator(),
+				this.toolStripMenuItem9 = new ToolStripMenuItem("Close", null, (s, e) => base.Close()),
+				this.toolStripSeparator5 = new ToolStripSeparator(),
+				this.toolStripMenuItem10 = new ToolStripMenuItem("Table...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Table(this.mainForm), d => d.ReturnTable)),
+				this.toolStripMenuItem11 = new ToolStripMenuItem("Hyperlink...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Hyperlink(this.mainForm), d => d.ReturnHyperlink)),
+				this.toolStripMenuItem12 = new ToolStripMenuItem("Image...", null, (s, e) => this.mainForm.InsertFromDialog(new This_Image(this.mainForm), d => d.ReturnImage)),
+				this.toolStripSeparator6 = new ToolStripSeparator()
+			});
 			this.editor.ContextMenuStrip = this.contextMenuStrip1;
 			this.editor.TextChanged += (s, e) => this.SetDirty(true);
 			base.Controls.Add(this.editor);

@@ -13,7 +13,7 @@ namespace App.DynamicDispatch
 		{
 			bool createdNew;
 			instanceMutex = new Mutex(true, "MideNor_Editor", out createdNew);
-			// Mono does not share named mutexes between processes: a lock on a file stands in for it there.
+			// Mono's named mutexes are not shared between processes: a file lock stands in there.
 			FileStream instanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "MideNor_Editor.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 			try
 			{
@@ -29,8 +29,6 @@ namespace App.DynamicDispatch
 			}
 			Application.EnableVisualStyles();
 			Application.Run(new TabbedEditor.Form1());
-			instanceLock.Dispose();
-			instanceMutex.ReleaseMutex();
 		}
 	}
 }

@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_LinkToStyleCss : Form
@@ -40,13 +39,13 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label1 = Form1.Label("Style sheet:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
-			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
-			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
-			this.openFileDialog1 = new OpenFileDialog { Filter = "Style sheets (*.css)|*.css|All files (*.*)|*.*" };
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 200);
+			this.button1 = Form1.At(new Button { Text = "Browse..." }, 315, 11, 75);
+			this.checkBox1 = Form1.At(new CheckBox { Text = "Relative path", Checked = true }, 110, 38, 200);
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Style sheets (*.css)|*.css" };
 			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);
-			Form1.SetUpDialog(this, "Link to style sheet", 402, 105, out this.button2, out this.button3, this.label1, this.textBox1, this.button1, this.checkBox1);
-			this.button2.Click += (s, e) => this.ReturnLink = "<link rel=\"stylesheet\" type=\"text/css\"" + Form1.Attribute("href", this.textBox1.Text) + " />";
+			Form1.SetUpDialog(this, "Link to style sheet", 402, 105, out this.button2, out this.button3);
+			this.button2.Click += (s, e) => this.ReturnLink = "<link rel=\"stylesheet\" type=\"text/css\"" + Form1.Attributes("href", this.textBox1.Text) + " />";
 		}
 	}
 }

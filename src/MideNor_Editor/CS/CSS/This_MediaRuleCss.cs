@@ -5,6 +5,7 @@ namespace TabbedEditor
 	using System.Drawing;
 	using System;
 	using System.Linq;
+	using System.Reflection;
 	using System.Windows.Forms;
 
 	public class This_MediaRuleCss : Form
@@ -51,13 +52,16 @@ namespace TabbedEditor
 			set;
 		}
 
-		// The ten media types of CSS 2, a check box each, in two columns of the group box.
-		internal static CheckBox[] CreateMediaTypes(GroupBox box)
+		// The ten media types of CSS 2 in two columns of the box, as checkBox1 to checkBox10 of the dialog.
+		internal static void CreateMediaTypes(Form dialog, GroupBox box)
 		{
 			string[] names = new string[] { "all", "aural", "braille", "embossed", "handheld", "print", "projection", "screen", "tty", "tv" };
-			CheckBox[] media = names.Select((name, i) => new CheckBox { Text = name, Bounds = new Rectangle(15 + i / 5 * 140, 22 + i % 5 * 24, 130, 20) }).ToArray();
-			box.Controls.AddRange(media);
-			return media;
+			for (int i = 0; i < 10; i++)
+			{
+				CheckBox media = Form1.At(new CheckBox { Text = names[i] }, 15 + i / 5 * 140, 22 + i % 5 * 24, 130);
+				dialog.GetType().GetField("checkBox" + (i + 1), BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, media);
+				box.Controls.Add(media);
+			}
 		}
 
 		internal static string MediaList(GroupBox box)
@@ -68,18 +72,8 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.groupBox1 = new GroupBox { Text = "Media types", Bounds = new Rectangle(12, 12, 300, 150) };
-			CheckBox[] media = This_MediaRuleCss.CreateMediaTypes(this.groupBox1);
-			this.checkBox1 = media[0];
-			this.checkBox2 = media[1];
-			this.checkBox3 = media[2];
-			this.checkBox4 = media[3];
-			this.checkBox5 = media[4];
-			this.checkBox6 = media[5];
-			this.checkBox7 = media[6];
-			this.checkBox8 = media[7];
-			this.checkBox9 = media[8];
-			this.checkBox10 = media[9];
-			Form1.SetUpDialog(this, "@media rule", 324, 210, out this.button1, out this.button2, this.groupBox1);
+			This_MediaRuleCss.CreateMediaTypes(this, this.groupBox1);
+			Form1.SetUpDialog(this, "@media rule", 324, 210, out this.button1, out this.button2);
 			this.button1.Click += (s, e) => this.ReturnMedia = "@media " + This_MediaRuleCss.MediaList(this.groupBox1) + " {" + Environment.NewLine + "}";
 		}
 	}

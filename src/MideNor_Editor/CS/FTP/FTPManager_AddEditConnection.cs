@@ -151,7 +151,7 @@ namespace TabbedEditor
 		{
 			this.ANONYMOUSLOGIN = "anonymous";
 			this.ANONYMOUSPASSWORD = "anonymous@";
-			this.PROXYWHENSECURE = new FtpProxyType[] { FtpProxyType.None, FtpProxyType.Socks4, FtpProxyType.Socks4a, FtpProxyType.Socks5, FtpProxyType.HttpConnect };
+			this.PROXYWHENSECURE = new FtpProxyType[] { FtpProxyType.None, FtpProxyType.Socks4, FtpProxyType.Socks5, FtpProxyType.HttpConnect };
 			this.ConnectionId = connectionId ?? Guid.NewGuid().ToString("N");
 			this.Port = 21;
 			this.Passive = true;
@@ -162,8 +162,7 @@ namespace TabbedEditor
 				this.ConnectionWasDefined = true;
 				foreach (PropertyInfo setting in Settings)
 				{
-					string value = (string)stored.Attribute(setting.Name);
-					setting.SetValue(this, setting.PropertyType.IsEnum ? Enum.Parse(setting.PropertyType, value) : Convert.ChangeType(value, setting.PropertyType));
+					setting.SetValue(this, Parse((string)stored.Attribute(setting.Name), setting.PropertyType));
 				}
 				this.Bftpname = this.FtpName;
 				this.Bftpserver = this.Host;
@@ -311,55 +310,63 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.groupBox1 = new GroupBox { Text = "Connection", Bounds = new Rectangle(12, 12, 436, 200) };
-			this.label1 = Form1.Label("Name:", 10, 22);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 19, 310, 20) };
-			this.label2 = Form1.Label("Host:", 10, 49);
-			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 46, 310, 20) };
-			this.label3 = Form1.Label("Port:", 10, 76);
-			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 73, 60, 20) };
-			this.label4 = Form1.Label("Login:", 10, 103);
-			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 100, 150, 20) };
-			this.label5 = Form1.Label("Password:", 10, 130);
-			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 127, 150, 20), UseSystemPasswordChar = true };
-			this.label15 = Form1.Label("Options:", 10, 157);
-			this.checkBox1 = new CheckBox { Text = "Passive mode", Bounds = new Rectangle(110, 154, 150, 20) };
-			this.checkBox2 = new CheckBox { Text = "Show hidden files", Bounds = new Rectangle(270, 154, 150, 20) };
-			this.checkBox3 = new CheckBox { Text = "Anonymous login", Bounds = new Rectangle(110, 174, 150, 20) };
-			this.checkBox4 = new CheckBox { Text = "Use large buffers", Bounds = new Rectangle(270, 174, 150, 20) };
 			this.groupBox2 = new GroupBox { Text = "Proxy", Bounds = new Rectangle(12, 218, 436, 155) };
-			this.label16 = Form1.Label("Proxy:", 10, 22);
-			this.checkBox5 = new CheckBox { Text = "Enabled", Bounds = new Rectangle(110, 19, 150, 20) };
-			this.label6 = Form1.Label("Type:", 10, 49);
-			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 46, 150, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label7 = Form1.Label("Host:", 10, 76);
-			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 73, 200, 20) };
-			this.label8 = Form1.Label("Port:", 320, 76);
-			this.textBox7 = new TextBox { Bounds = new Rectangle(365, 73, 55, 20) };
-			this.label9 = Form1.Label("Login:", 10, 103);
-			this.textBox8 = new TextBox { Bounds = new Rectangle(110, 100, 150, 20) };
-			this.label10 = Form1.Label("Password:", 10, 130);
-			this.textBox9 = new TextBox { Bounds = new Rectangle(110, 127, 150, 20), UseSystemPasswordChar = true };
 			this.groupBox3 = new GroupBox { Text = "Security", Bounds = new Rectangle(12, 379, 436, 180) };
-			this.label11 = Form1.Label("Mode:", 10, 22);
-			this.comboBox2 = new ComboBox { Bounds = new Rectangle(110, 19, 150, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label12 = Form1.Label("TLS version:", 10, 49);
-			this.comboBox3 = new ComboBox { Bounds = new Rectangle(110, 46, 150, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label13 = Form1.Label("Cipher suites:", 10, 76);
-			this.comboBox4 = new ComboBox { Bounds = new Rectangle(110, 73, 150, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-			this.label17 = Form1.Label("Command channel:", 10, 103);
-			this.checkBox6 = new CheckBox { Text = "Clear after login", Bounds = new Rectangle(110, 100, 200, 20) };
-			this.label14 = Form1.Label("Certificate:", 10, 130);
-			this.textBox10 = new TextBox { Bounds = new Rectangle(110, 127, 230, 20) };
-			this.button3 = new Button { Text = "Browse...", Bounds = new Rectangle(345, 126, 75, 23) };
-			this.label18 = Form1.Label("The client's certificate and key, a .pfx file.", 110, 152);
-			this.openFileDialog1 = new OpenFileDialog { Filter = "Certificates (*.pfx;*.p12)|*.pfx;*.p12|All files (*.*)|*.*" };
-			this.toolStripStatusLabel1 = new ToolStripStatusLabel("Connection " + this.ConnectionId);
-			this.toolStripStatusLabel2 = new ToolStripStatusLabel(ConfigFile);
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Certificates (*.pfx;*.p12)|*.pfx;*.p12" };
 			this.statusStrip1 = new StatusStrip();
-			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel2 });
-			this.groupBox1.Controls.AddRange(new Control[] { this.label1, this.textBox1, this.label2, this.textBox2, this.label3, this.textBox3, this.label4, this.textBox4, this.label5, this.textBox5, this.label15, this.checkBox1, this.checkBox2, this.checkBox3, this.checkBox4 });
-			this.groupBox2.Controls.AddRange(new Control[] { this.label16, this.checkBox5, this.label6, this.comboBox1, this.label7, this.textBox6, this.label8, this.textBox7, this.label9, this.textBox8, this.label10, this.textBox9 });
-			this.groupBox3.Controls.AddRange(new Control[] { this.label11, this.comboBox2, this.label12, this.comboBox3, this.label13, this.comboBox4, this.label17, this.checkBox6, this.label14, this.textBox10, this.button3, this.label18 });
+			this.statusStrip1.Items.AddRange(new ToolStripItem[]
+			{
+				this.toolStripStatusLabel1 = new ToolStripStatusLabel("Connection " + this.ConnectionId),
+				this.toolStripStatusLabel2 = new ToolStripStatusLabel(ConfigFile)
+			});
+			this.groupBox1.Controls.AddRange(new Control[]
+			{
+				this.label1 = Form1.Label("Name:", 10, 22),
+				this.textBox1 = Form1.At(new TextBox(), 110, 19, 310),
+				this.label2 = Form1.Label("Host:", 10, 49),
+				this.textBox2 = Form1.At(new TextBox(), 110, 46, 310),
+				this.label3 = Form1.Label("Port:", 10, 76),
+				this.textBox3 = Form1.At(new TextBox(), 110, 73, 60),
+				this.label4 = Form1.Label("Login:", 10, 103),
+				this.textBox4 = Form1.At(new TextBox(), 110, 100, 150),
+				this.label5 = Form1.Label("Password:", 10, 130),
+				this.textBox5 = Form1.At(new TextBox { UseSystemPasswordChar = true }, 110, 127, 150),
+				this.label15 = Form1.Label("Options:", 10, 157),
+				this.checkBox1 = Form1.At(new CheckBox { Text = "Passive mode" }, 110, 154, 150),
+				this.checkBox2 = Form1.At(new CheckBox { Text = "Show hidden files" }, 270, 154, 150),
+				this.checkBox3 = Form1.At(new CheckBox { Text = "Anonymous login" }, 110, 174, 150),
+				this.checkBox4 = Form1.At(new CheckBox { Text = "Use large buffers" }, 270, 174, 150)
+			});
+			this.groupBox2.Controls.AddRange(new Control[]
+			{
+				this.label16 = Form1.Label("Proxy:", 10, 22),
+				this.checkBox5 = Form1.At(new CheckBox { Text = "Enabled" }, 110, 19, 150),
+				this.label6 = Form1.Label("Type:", 10, 49),
+				this.comboBox1 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 46, 150),
+				this.label7 = Form1.Label("Host:", 10, 76),
+				this.textBox6 = Form1.At(new TextBox(), 110, 73, 200),
+				this.label8 = Form1.Label("Port:", 320, 76),
+				this.textBox7 = Form1.At(new TextBox(), 365, 73, 55),
+				this.label9 = Form1.Label("Login:", 10, 103),
+				this.textBox8 = Form1.At(new TextBox(), 110, 100, 150),
+				this.label10 = Form1.Label("Password:", 10, 130),
+				this.textBox9 = Form1.At(new TextBox { UseSystemPasswordChar = true }, 110, 127, 150)
+			});
+			this.groupBox3.Controls.AddRange(new Control[]
+			{
+				this.label11 = Form1.Label("Mode:", 10, 22),
+				this.comboBox2 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 19, 150),
+				this.label12 = Form1.Label("TLS version:", 10, 49),
+				this.comboBox3 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 46, 150),
+				this.label13 = Form1.Label("Cipher suites:", 10, 76),
+				this.comboBox4 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 73, 150),
+				this.label17 = Form1.Label("Command channel:", 10, 103),
+				this.checkBox6 = Form1.At(new CheckBox { Text = "Clear after login" }, 110, 100, 200),
+				this.label14 = Form1.Label("Certificate:", 10, 130),
+				this.textBox10 = Form1.At(new TextBox(), 110, 127, 230),
+				this.button3 = Form1.At(new Button { Text = "Browse..." }, 345, 126, 75),
+				this.label18 = Form1.Label("A .pfx file with its key.", 110, 152)
+			});
 			this.comboBox2.Items.AddRange(Enum.GetValues(typeof(SslMode)).Cast<object>().ToArray());
 			this.comboBox3.Items.AddRange(Enum.GetValues(typeof(TlsVersion)).Cast<object>().ToArray());
 			this.comboBox4.Items.AddRange(Enum.GetValues(typeof(TlsCipherSuite)).Cast<object>().ToArray());
@@ -379,7 +386,7 @@ namespace TabbedEditor
 					this.textBox10.Text = this.openFileDialog1.FileName;
 				}
 			};
-			Form1.SetUpDialog(this, "FTP connection", 460, 600, out this.button1, out this.button2, this.groupBox1, this.groupBox2, this.groupBox3, this.statusStrip1);
+			Form1.SetUpDialog(this, "FTP connection", 460, 600, out this.button1, out this.button2);
 			base.ClientSize = new Size(460, 622);
 			this.button1.Click += (s, e) => this.SaveConnection();
 			this.ShowConnection();
@@ -398,51 +405,50 @@ namespace TabbedEditor
 			}
 		}
 
-		private void ShowConnection()
+		// Each setting and its control, the secure mode before the proxy type.
+		private object[] SettingControls()
 		{
-			this.textBox1.Text = this.FtpName;
-			this.textBox2.Text = this.Host;
-			this.textBox3.Text = this.Port.ToString();
-			this.textBox4.Text = this.Login;
-			this.textBox5.Text = this.Password;
-			this.checkBox1.Checked = this.Passive;
-			this.checkBox2.Checked = this.Bftpshowhiddenfiles == bool.TrueString;
-			this.checkBox4.Checked = this.UseLargeBuffers;
-			this.checkBox5.Checked = this.ProxyEnabled;
-			this.textBox6.Text = this.Proxy;
-			this.textBox7.Text = this.ProxyPort.ToString();
-			this.textBox8.Text = this.ProxyLogin;
-			this.textBox9.Text = this.ProxyPassword;
-			this.comboBox2.SelectedItem = this.SecurityType;
-			this.comboBox1.SelectedItem = this.ProxyType;
-			this.comboBox3.SelectedItem = this.Protocol;
-			this.comboBox4.SelectedItem = this.AllowedSuite;
-			this.checkBox6.Checked = this.ClearCommandChannel;
-			this.textBox10.Text = this.CertificatePath;
+			return new object[] { "FtpName", this.textBox1, "Host", this.textBox2, "Port", this.textBox3, "Login", this.textBox4, "Password", this.textBox5, "Passive", this.checkBox1, "UseLargeBuffers", this.checkBox4, "ProxyEnabled", this.checkBox5, "SecurityType", this.comboBox2, "ProxyType", this.comboBox1, "Proxy", this.textBox6, "ProxyPort", this.textBox7, "ProxyLogin", this.textBox8, "ProxyPassword", this.textBox9, "Protocol", this.comboBox3, "AllowedSuite", this.comboBox4, "ClearCommandChannel", this.checkBox6, "CertificatePath", this.textBox10 };
 		}
 
-		// Takes the connection from the controls and saves it in ConfigFile under ConnectionId.
+		private static object Parse(string value, Type type)
+		{
+			int number;
+			return type.IsEnum ? Enum.Parse(type, value) : type == typeof(int) ? (int.TryParse(value, out number) ? number : 0) : Convert.ChangeType(value, type);
+		}
+
+		private void ShowConnection()
+		{
+			object[] pairs = this.SettingControls();
+			for (int i = 0; i < pairs.Length; i += 2)
+			{
+				object value = this.GetType().GetProperty((string)pairs[i]).GetValue(this);
+				if (pairs[i + 1] is CheckBox box)
+				{
+					box.Checked = (bool)value;
+				}
+				else if (pairs[i + 1] is ComboBox list)
+				{
+					list.SelectedItem = value;
+				}
+				else
+				{
+					((Control)pairs[i + 1]).Text = Convert.ToString(value);
+				}
+			}
+			this.checkBox2.Checked = this.Bftpshowhiddenfiles == bool.TrueString;
+		}
+
+		// Saves the connection of the controls in ConfigFile under ConnectionId.
 		private void SaveConnection()
 		{
-			int port;
-			this.FtpName = this.textBox1.Text;
-			this.Host = this.textBox2.Text;
-			this.Port = int.TryParse(this.textBox3.Text, out port) ? port : 21;
-			this.Login = this.textBox4.Text;
-			this.Password = this.textBox5.Text;
-			this.Passive = this.checkBox1.Checked;
-			this.UseLargeBuffers = this.checkBox4.Checked;
-			this.ProxyEnabled = this.checkBox5.Checked;
-			this.Proxy = this.textBox6.Text;
-			this.ProxyPort = int.TryParse(this.textBox7.Text, out port) ? port : 0;
-			this.ProxyLogin = this.textBox8.Text;
-			this.ProxyPassword = this.textBox9.Text;
-			this.ProxyType = (FtpProxyType)this.comboBox1.SelectedItem;
-			this.SecurityType = (SslMode)this.comboBox2.SelectedItem;
-			this.Protocol = (TlsVersion)this.comboBox3.SelectedItem;
-			this.AllowedSuite = (TlsCipherSuite)this.comboBox4.SelectedItem;
-			this.ClearCommandChannel = this.checkBox6.Checked;
-			this.CertificatePath = this.textBox10.Text;
+			object[] pairs = this.SettingControls();
+			for (int i = 0; i < pairs.Length; i += 2)
+			{
+				PropertyInfo setting = this.GetType().GetProperty((string)pairs[i]);
+				object control = pairs[i + 1];
+				setting.SetValue(this, control is CheckBox box ? box.Checked : control is ComboBox list ? list.SelectedItem : Parse(((Control)control).Text, setting.PropertyType));
+			}
 			XElement root = File.Exists(ConfigFile) ? XElement.Load(ConfigFile) : new XElement("connections");
 			root.Elements().Where(c => (string)c.Attribute("id") == this.ConnectionId).Remove();
 			root.Add(new XElement("connection", new XAttribute("id", this.ConnectionId), new XAttribute("ShowHiddenFiles", this.checkBox2.Checked), Settings.Select(p => new XAttribute(p.Name, p.GetValue(this) ?? ""))));

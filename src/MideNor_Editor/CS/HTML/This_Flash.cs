@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_Flash : Form
@@ -48,17 +47,17 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label3 = Form1.Label("Movie:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
-			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
-			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 200);
+			this.button1 = Form1.At(new Button { Text = "Browse..." }, 315, 11, 75);
+			this.checkBox1 = Form1.At(new CheckBox { Text = "Relative path", Checked = true }, 110, 38, 200);
 			this.label1 = Form1.Label("Width:", 12, 66);
-			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
+			this.numericUpDown1 = Form1.At(new NumericUpDown { Maximum = 10000 }, 110, 63, 70);
 			this.label2 = Form1.Label("Height:", 12, 93);
-			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(110, 90, 70, 20), Maximum = 10000 };
-			this.openFileDialog1 = new OpenFileDialog { Filter = "Flash movies (*.swf)|*.swf|All files (*.*)|*.*" };
+			this.numericUpDown2 = Form1.At(new NumericUpDown { Maximum = 10000 }, 110, 90, 70);
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Flash movies (*.swf)|*.swf" };
 			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);
-			Form1.SetUpDialog(this, "Flash", 402, 160, out this.button2, out this.button3, this.label3, this.textBox1, this.button1, this.checkBox1, this.label1, this.numericUpDown1, this.label2, this.numericUpDown2);
-			this.button2.Click += (s, e) => this.ReturnFlash = "<object type=\"application/x-shockwave-flash\"" + Form1.Attribute("data", this.textBox1.Text) + Form1.Attribute("width", this.numericUpDown1.Value) + Form1.Attribute("height", this.numericUpDown2.Value) + "><param name=\"movie\"" + Form1.Attribute("value", this.textBox1.Text) + " /></object>";
+			Form1.SetUpDialog(this, "Flash", 402, 160, out this.button2, out this.button3);
+			this.button2.Click += (s, e) => this.ReturnFlash = "<object type=\"application/x-shockwave-flash\"" + Form1.Attributes("data", this.textBox1.Text, "width", this.numericUpDown1.Value, "height", this.numericUpDown2.Value) + "><param name=\"movie\"" + Form1.Attributes("value", this.textBox1.Text) + " /></object>";
 		}
 	}
 }

@@ -73,26 +73,26 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label3 = Form1.Label("Source:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
-			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
-			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 200);
+			this.button1 = Form1.At(new Button { Text = "Browse..." }, 315, 11, 75);
+			this.checkBox1 = Form1.At(new CheckBox { Text = "Relative path", Checked = true }, 110, 38, 200);
 			this.label1 = Form1.Label("Width:", 12, 66);
-			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 63, 70, 20), Maximum = 10000 };
+			this.numericUpDown1 = Form1.At(new NumericUpDown { Maximum = 10000 }, 110, 63, 70);
 			this.label2 = Form1.Label("Height:", 200, 66);
-			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(265, 63, 70, 20), Maximum = 10000 };
+			this.numericUpDown2 = Form1.At(new NumericUpDown { Maximum = 10000 }, 265, 63, 70);
 			this.label4 = Form1.Label("Align:", 12, 93);
-			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 90, 200, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+			this.comboBox1 = Form1.At(new ComboBox(), 110, 90, 200);
 			this.label5 = Form1.Label("Alt:", 12, 120);
-			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 117, 200, 20) };
+			this.textBox2 = Form1.At(new TextBox(), 110, 117, 200);
 			this.label6 = Form1.Label("Title:", 12, 147);
-			this.textBox3 = new TextBox { Bounds = new Rectangle(110, 144, 200, 20) };
+			this.textBox3 = Form1.At(new TextBox(), 110, 144, 200);
 			this.label7 = Form1.Label("Border:", 12, 174);
-			this.textBox4 = new TextBox { Bounds = new Rectangle(110, 171, 200, 20) };
+			this.textBox4 = Form1.At(new TextBox(), 110, 171, 200);
 			this.label8 = Form1.Label("HSpace:", 12, 201);
-			this.textBox5 = new TextBox { Bounds = new Rectangle(110, 198, 200, 20) };
+			this.textBox5 = Form1.At(new TextBox(), 110, 198, 200);
 			this.label9 = Form1.Label("VSpace:", 12, 228);
-			this.textBox6 = new TextBox { Bounds = new Rectangle(110, 225, 200, 20) };
-			this.openFileDialog1 = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*" };
+			this.textBox6 = Form1.At(new TextBox(), 110, 225, 200);
+			this.openFileDialog1 = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp" };
 			this.comboBox1.Items.AddRange(new object[] { "", "left", "right", "top", "middle", "bottom" });
 			this.button1.Click += (s, e) =>
 			{
@@ -105,8 +105,8 @@ namespace TabbedEditor
 					}
 				}
 			};
-			Form1.SetUpDialog(this, "Image", 402, 295, out this.button2, out this.button3, this.label3, this.textBox1, this.button1, this.checkBox1, this.label1, this.numericUpDown1, this.label2, this.numericUpDown2, this.label4, this.comboBox1, this.label5, this.textBox2, this.label6, this.textBox3, this.label7, this.textBox4, this.label8, this.textBox5, this.label9, this.textBox6);
-			this.button2.Click += (s, e) => this.ReturnImage = "<img" + Form1.Attribute("src", this.textBox1.Text) + Form1.Attribute("width", this.numericUpDown1.Value) + Form1.Attribute("height", this.numericUpDown2.Value) + Form1.Attribute("align", this.comboBox1.Text) + Form1.Attribute("alt", this.textBox2.Text) + Form1.Attribute("title", this.textBox3.Text) + Form1.Attribute("border", this.textBox4.Text) + Form1.Attribute("hspace", this.textBox5.Text) + Form1.Attribute("vspace", this.textBox6.Text) + " />";
+			Form1.SetUpDialog(this, "Image", 402, 295, out this.button2, out this.button3);
+			this.button2.Click += (s, e) => this.ReturnImage = "<img" + Form1.Attributes("src", this.textBox1.Text, "width", this.numericUpDown1.Value, "height", this.numericUpDown2.Value, "align", this.comboBox1.Text, "alt", this.textBox2.Text, "title", this.textBox3.Text, "border", this.textBox4.Text, "hspace", this.textBox5.Text, "vspace", this.textBox6.Text) + " />";
 		}
 	}
 }

@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System.Windows.Forms;
 
 	public class This_Meta : Form
@@ -38,12 +37,12 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label1 = Form1.Label("Name:", 12, 15);
-			this.comboBox1 = new ComboBox { Bounds = new Rectangle(110, 12, 250, 21) };
+			this.comboBox1 = Form1.At(new ComboBox(), 110, 12, 250);
 			this.label2 = Form1.Label("Content:", 12, 42);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 39, 250, 20) };
+			this.textBox1 = Form1.At(new TextBox(), 110, 39, 250);
 			this.comboBox1.Items.AddRange(new object[] { "keywords", "description", "author", "robots", "generator" });
-			Form1.SetUpDialog(this, "Meta", 372, 107, out this.button1, out this.button2, this.label1, this.comboBox1, this.label2, this.textBox1);
-			this.button1.Click += (s, e) => this.ReturnMeta = "<meta" + Form1.Attribute("name", this.comboBox1.Text) + Form1.Attribute("content", this.textBox1.Text) + " />";
+			Form1.SetUpDialog(this, "Meta", 372, 107, out this.button1, out this.button2);
+			this.button1.Click += (s, e) => this.ReturnMeta = "<meta" + Form1.Attributes("name", this.comboBox1.Text, "content", this.textBox1.Text) + " />";
 		}
 	}
 }

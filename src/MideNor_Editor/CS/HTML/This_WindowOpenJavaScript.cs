@@ -2,7 +2,6 @@ namespace TabbedEditor
 {
 	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
-	using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
 
@@ -67,25 +66,25 @@ namespace TabbedEditor
 		private void InitializeComponent()
 		{
 			this.label3 = Form1.Label("Address:", 12, 15);
-			this.textBox1 = new TextBox { Bounds = new Rectangle(110, 12, 200, 20) };
-			this.button1 = new Button { Text = "Browse...", Bounds = new Rectangle(315, 11, 75, 23) };
-			this.checkBox1 = new CheckBox { Text = "Relative path", Bounds = new Rectangle(110, 38, 200, 20), Checked = true };
+			this.textBox1 = Form1.At(new TextBox(), 110, 12, 200);
+			this.button1 = Form1.At(new Button { Text = "Browse..." }, 315, 11, 75);
+			this.checkBox1 = Form1.At(new CheckBox { Text = "Relative path", Checked = true }, 110, 38, 200);
 			this.label4 = Form1.Label("Window name:", 12, 66);
-			this.textBox2 = new TextBox { Bounds = new Rectangle(110, 63, 200, 20) };
+			this.textBox2 = Form1.At(new TextBox(), 110, 63, 200);
 			this.label1 = Form1.Label("Width:", 12, 93);
-			this.numericUpDown1 = new NumericUpDown { Bounds = new Rectangle(110, 90, 70, 20), Maximum = 10000 };
+			this.numericUpDown1 = Form1.At(new NumericUpDown { Maximum = 10000 }, 110, 90, 70);
 			this.label2 = Form1.Label("Height:", 200, 93);
-			this.numericUpDown2 = new NumericUpDown { Bounds = new Rectangle(265, 90, 70, 20), Maximum = 10000 };
+			this.numericUpDown2 = Form1.At(new NumericUpDown { Maximum = 10000 }, 265, 90, 70);
 			this.label5 = Form1.Label("Show:", 12, 120);
-			this.checkBox2 = new CheckBox { Text = "toolbar", Bounds = new Rectangle(110, 117, 90, 20) };
-			this.checkBox3 = new CheckBox { Text = "location", Bounds = new Rectangle(200, 117, 90, 20) };
-			this.checkBox4 = new CheckBox { Text = "status", Bounds = new Rectangle(290, 117, 90, 20) };
-			this.checkBox5 = new CheckBox { Text = "menubar", Bounds = new Rectangle(110, 140, 90, 20) };
-			this.checkBox6 = new CheckBox { Text = "scrollbars", Bounds = new Rectangle(200, 140, 90, 20) };
-			this.checkBox7 = new CheckBox { Text = "resizable", Bounds = new Rectangle(290, 140, 90, 20) };
-			this.openFileDialog1 = new OpenFileDialog { Filter = "All files (*.*)|*.*" };
+			this.checkBox2 = Form1.At(new CheckBox { Text = "toolbar" }, 110, 117, 90);
+			this.checkBox3 = Form1.At(new CheckBox { Text = "location" }, 200, 117, 90);
+			this.checkBox4 = Form1.At(new CheckBox { Text = "status" }, 290, 117, 90);
+			this.checkBox5 = Form1.At(new CheckBox { Text = "menubar" }, 110, 140, 90);
+			this.checkBox6 = Form1.At(new CheckBox { Text = "scrollbars" }, 200, 140, 90);
+			this.checkBox7 = Form1.At(new CheckBox { Text = "resizable" }, 290, 140, 90);
+			this.openFileDialog1 = new OpenFileDialog();
 			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);
-			Form1.SetUpDialog(this, "window.open", 402, 210, out this.button2, out this.button3, this.label3, this.textBox1, this.button1, this.checkBox1, this.label4, this.textBox2, this.label1, this.numericUpDown1, this.label2, this.numericUpDown2, this.label5, this.checkBox2, this.checkBox3, this.checkBox4, this.checkBox5, this.checkBox6, this.checkBox7);
+			Form1.SetUpDialog(this, "window.open", 402, 210, out this.button2, out this.button3);
 			this.button2.Click += (s, e) =>
 			{
 				var features = new[] { this.numericUpDown1, this.numericUpDown2 }.Where(n => n.Value > 0).Select(n => (n == this.numericUpDown1 ? "width=" : "height=") + n.Value).Concat(new[] { this.checkBox2, this.checkBox3, this.checkBox4, this.checkBox5, this.checkBox6, this.checkBox7 }.Select(c => c.Text + (c.Checked ? "=yes" : "=no")));

@@ -20,10 +20,7 @@ namespace Rebex.Samples.WinFormClient
 	{
 		private static Hashtable certificateCache = new Hashtable();
 
-		/// <summary>
-		/// Offers the current user's certificates issued by one of the issuers that the server accepts,
-		/// and keeps the one picked for that server.
-		/// </summary>
+		// Offers the user's certificates issued by an issuer that the server accepts; keeps the pick per server.
 		public X509Certificate2 Request(string serverName, string[] issuers)
 		{
 			if (certificateCache.ContainsKey(serverName))
@@ -47,7 +44,8 @@ namespace Rebex.Samples.WinFormClient
 				list.Items.AddRange(certificates);
 				list.SelectedIndex = 0;
 				Button ok, cancel;
-				TabbedEditor.Form1.SetUpDialog(dialog, "Client certificate for " + serverName, 384, 180, out ok, out cancel, list);
+				TabbedEditor.Form1.SetUpDialog(dialog, "Client certificate for " + serverName, 384, 180, out ok, out cancel);
+				dialog.Controls.Add(list);
 				return dialog.ShowDialog() == DialogResult.OK ? (X509Certificate2)list.SelectedItem : null;
 			}
 		}
