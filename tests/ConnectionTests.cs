@@ -36,7 +36,7 @@ public class ConnectionTests
 	{
 		FTPManager_AddEditConnection dialog = new FTPManager_AddEditConnection(null);
 		Field<TextBox>(dialog, "textBox1").Text = "site";
-		Field<CheckBox>(dialog, "checkBox3").Checked = true;
+		Field<CheckBox>(dialog, "checkBox2").Checked = Field<CheckBox>(dialog, "checkBox3").Checked = true;
 		Field<ComboBox>(dialog, "comboBox2").SelectedItem = SslMode.Explicit;
 		Assert.Equal(dialog.PROXYWHENSECURE.Cast<object>(), Field<ComboBox>(dialog, "comboBox1").Items.Cast<object>());
 		Field<ComboBox>(dialog, "comboBox1").SelectedItem = FtpProxyType.Socks5;
@@ -44,7 +44,7 @@ public class ConnectionTests
 		FTPManager_AddEditConnection reopened = new FTPManager_AddEditConnection(dialog.ConnectionId);
 		Assert.True(dialog.OK && reopened.ConnectionWasDefined);
 		Assert.Equal(new object[] { "site", "anonymous", "anonymous@", FtpProxyType.Socks5, SslMode.Explicit }, new object[] { reopened.Bftpname, reopened.Bftpuser, reopened.Bftppassword, reopened.ProxyType, reopened.SecurityType });
-		Assert.Equal("site", Field<TextBox>(reopened, "textBox1").Text);
+		Assert.True(Field<TextBox>(reopened, "textBox1").Text == "site" && Field<CheckBox>(reopened, "checkBox2").Checked);
 	}
 
 	[Fact]

@@ -360,7 +360,7 @@ namespace TabbedEditor
 				this.comboBox3 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 46, 150),
 				this.label13 = Form1.Label("Cipher suites:", 10, 76),
 				this.comboBox4 = Form1.At(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 110, 73, 150),
-				this.label17 = Form1.Label("Command channel:", 10, 103),
+				this.label17 = Form1.Label("Channel:", 10, 103),
 				this.checkBox6 = Form1.At(new CheckBox { Text = "Clear after login" }, 110, 100, 200),
 				this.label14 = Form1.Label("Certificate:", 10, 130),
 				this.textBox10 = Form1.At(new TextBox(), 110, 127, 230),
@@ -436,7 +436,7 @@ namespace TabbedEditor
 					((Control)pairs[i + 1]).Text = Convert.ToString(value);
 				}
 			}
-			this.checkBox2.Checked = this.Bftpshowhiddenfiles == bool.TrueString;
+			this.checkBox2.Checked = this.Bftpshowhiddenfiles == "true";
 		}
 
 		// Saves the connection of the controls in ConfigFile under ConnectionId.
