@@ -46,7 +46,12 @@ namespace WeifenLuo.WinFormsUI.Docking
 			TabPage page = new TabPage(content.Text);
 			page.Controls.Add(content);
 			content.TextChanged += (s, e) => page.Text = content.Text;
-			content.FormClosed += (s, e) => this.tabs.TabPages.Remove(page);
+			content.FormClosed += (s, e) =>
+			{
+				// Mono's TabControl fails when the selected last page goes: select the one before it first.
+				this.tabs.SelectedIndex = System.Math.Max(0, this.tabs.TabPages.IndexOf(page) - 1);
+				this.tabs.TabPages.Remove(page);
+			};
 			this.tabs.TabPages.Add(page);
 			this.tabs.SelectedTab = page;
 		}

@@ -13,6 +13,7 @@ namespace Syncfusion.Windows.Forms.Edit
 			base.AcceptsReturn = true;
 			base.WordWrap = false;
 			base.ScrollBars = ScrollBars.Both;
+			base.ContextMenu = null;
 		}
 	}
 }

@@ -32,7 +32,7 @@ public class DocumentTests
 	{
 		string path = Path.GetTempFileName() + ".html";
 		Form1 form = MainWindow();
-		Out_Editor document = form.ActiveDocument;
+		Out_Editor document = form.NewDocument(".html");
 		Assert.Equal("Untitled.html", document.Text);
 		document.editor.Text = "<p>Hello</p>";
 		document.FileName = path;
