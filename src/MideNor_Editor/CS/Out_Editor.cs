@@ -130,7 +130,6 @@ namespace TabbedEditor
 		{
 			this.mainForm = mainForm;
 			this.EncodingFile = new UTF8Encoding(false);
-			this.EncodingFileString = this.EncodingFile.WebName;
 			this.InitializeComponent();
 			this.SetFileName(fileName);
 		}
@@ -195,9 +194,7 @@ namespace TabbedEditor
 				this.editor.Text = reader.ReadToEnd();
 				this.EncodingFile = reader.CurrentEncoding;
 			}
-			this.EncodingFileString = this.EncodingFile.WebName;
 			this.FileName = fileName;
-			this.lastWriteTime = File.GetLastWriteTime(fileName);
 			this.SetDirty(false);
 		}
 
@@ -208,7 +205,6 @@ namespace TabbedEditor
 				return this.SaveAs();
 			}
 			File.WriteAllText(this.FileName, this.editor.Text, this.EncodingFile);
-			this.lastWriteTime = File.GetLastWriteTime(this.FileName);
 			this.SetDirty(false);
 			return true;
 		}
