@@ -45,6 +45,7 @@ public class ConnectionTests
 		Assert.True(dialog.OK && reopened.ConnectionWasDefined);
 		Assert.Equal(new object[] { "site", "anonymous", "anonymous@", FtpProxyType.Socks5, SslMode.Explicit }, new object[] { reopened.Bftpname, reopened.Bftpuser, reopened.Bftppassword, reopened.ProxyType, reopened.SecurityType });
 		Assert.True(Field<TextBox>(reopened, "textBox1").Text == "site" && Field<CheckBox>(reopened, "checkBox2").Checked);
+		Assert.DoesNotContain("anonymous@", System.IO.File.ReadAllText(FTPManager_AddEditConnection.ConfigFile));
 	}
 
 	[Fact]
@@ -71,6 +72,7 @@ public class ConnectionTests
 		store.Add(certificate);
 		RequestHandler handler = new RequestHandler();
 		Assert.Null(handler.Request("other.example", new[] { "CN=Nobody" }));
+		Assert.Equal(certificate, handler.Request("any.example", new string[0]));
 		Assert.Equal(certificate, handler.Request("ftp.example", new[] { "CN=Nobody", "CN=MA" }));
 		store.Remove(certificate);
 		store.Close();

@@ -10,6 +10,8 @@ namespace TabbedEditor
 	using System.IO;
 	using System.Linq;
 	using System.Reflection;
+	using System.Security.Cryptography;
+	using System.Text;
 	using System.Windows.Forms;
 	using System.Xml.Linq;
 
@@ -162,7 +164,7 @@ namespace TabbedEditor
 				this.ConnectionWasDefined = true;
 				foreach (PropertyInfo setting in Settings)
 				{
-					setting.SetValue(this, Parse((string)stored.Attribute(setting.Name), setting.PropertyType));
+					setting.SetValue(this, Parse((string)Secret(setting, (string)stored.Attribute(setting.Name), false), setting.PropertyType));
 				}
 				this.Bftpname = this.FtpName;
 				this.Bftpserver = this.Host;
@@ -311,14 +313,8 @@ namespace TabbedEditor
 		{
 			this.groupBox1 = new GroupBox { Text = "Connection", Bounds = new Rectangle(12, 12, 436, 200) };
 			this.groupBox2 = new GroupBox { Text = "Proxy", Bounds = new Rectangle(12, 218, 436, 155) };
-			this.groupBox3 = new GroupBox { Text = "Security", Bounds = new Rectangle(12, 379, 436, 180) };
+			this.groupBox3 = new GroupBox { Text = "Security", Bounds = new Rectangle(12, 379, 436, 160) };
 			this.openFileDialog1 = new OpenFileDialog { Filter = "Certificates (*.pfx;*.p12)|*.pfx;*.p12" };
-			this.statusStrip1 = new StatusStrip();
-			this.statusStrip1.Items.AddRange(new ToolStripItem[]
-			{
-				this.toolStripStatusLabel1 = new ToolStripStatusLabel("Connection " + this.ConnectionId),
-				this.toolStripStatusLabel2 = new ToolStripStatusLabel(ConfigFile)
-			});
 			this.groupBox1.Controls.AddRange(new Control[]
 			{
 				this.label1 = Form1.Label("Name:", 10, 22),
@@ -364,8 +360,7 @@ namespace TabbedEditor
 				this.checkBox6 = Form1.At(new CheckBox { Text = "Clear after login" }, 110, 100, 200),
 				this.label14 = Form1.Label("Certificate:", 10, 130),
 				this.textBox10 = Form1.At(new TextBox(), 110, 127, 230),
-				this.button3 = Form1.At(new Button { Text = "Browse..." }, 345, 126, 75),
-				this.label18 = Form1.Label("A .pfx file with its key.", 110, 152)
+				this.button3 = Form1.At(new Button { Text = "Browse..." }, 345, 126, 75)
 			});
 			this.comboBox2.Items.AddRange(Enum.GetValues(typeof(SslMode)).Cast<object>().ToArray());
 			this.comboBox3.Items.AddRange(Enum.GetValues(typeof(TlsVersion)).Cast<object>().ToArray());
@@ -387,7 +382,6 @@ namespace TabbedEditor
 				}
 			};
 			Form1.SetUpDialog(this, "FTP connection", 460, 600, out this.button1, out this.button2);
-			base.ClientSize = new Size(460, 622);
 			this.button1.Click += (s, e) => this.SaveConnection();
 			this.ShowConnection();
 		}
@@ -439,6 +433,19 @@ namespace TabbedEditor
 			this.checkBox2.Checked = this.Bftpshowhiddenfiles == "true";
 		}
 
+		// Passwords are kept encrypted for the current user; one stored before in clear text is read as it is.
+		private static object Secret(PropertyInfo setting, object value, bool save)
+		{
+			try
+			{
+				return !setting.Name.EndsWith("Password") ? value : save ? Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes((string)value), null, DataProtectionScope.CurrentUser)) : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String((string)value), null, DataProtectionScope.CurrentUser));
+			}
+			catch when (!save)
+			{
+				return value;
+			}
+		}
+
 		// Saves the connection of the controls in ConfigFile under ConnectionId.
 		private void SaveConnection()
 		{
@@ -451,7 +458,7 @@ namespace TabbedEditor
 			}
 			XElement root = File.Exists(ConfigFile) ? XElement.Load(ConfigFile) : new XElement("connections");
 			root.Elements().Where(c => (string)c.Attribute("id") == this.ConnectionId).Remove();
-			root.Add(new XElement("connection", new XAttribute("id", this.ConnectionId), new XAttribute("ShowHiddenFiles", this.checkBox2.Checked), Settings.Select(p => new XAttribute(p.Name, p.GetValue(this) ?? ""))));
+			root.Add(new XElement("connection", new XAttribute("id", this.ConnectionId), new XAttribute("ShowHiddenFiles", this.checkBox2.Checked), Settings.Select(p => new XAttribute(p.Name, Secret(p, p.GetValue(this) ?? "", true)))));
 			root.Save(ConfigFile);
 			this._ok = true;
 		}

@@ -29,7 +29,7 @@ namespace Rebex.Samples.WinFormClient
 			}
 			X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
 			store.Open(OpenFlags.ReadOnly);
-			X509Certificate2[] fitting = store.Certificates.Cast<X509Certificate2>().Where(c => issuers.Contains(c.Issuer)).ToArray();
+			X509Certificate2[] fitting = store.Certificates.Cast<X509Certificate2>().Where(c => issuers.Length == 0 || issuers.Contains(c.Issuer)).ToArray();
 			store.Close();
 			X509Certificate2 picked = fitting.Length > 1 ? Pick(serverName, fitting) : fitting.FirstOrDefault();
 			certificateCache[serverName] = picked;
