@@ -72,7 +72,7 @@ namespace TabbedEditor
 
 		private Form1 mainForm;
 
-		private App.DynamicDispatch.EditorSettings2 editorSettings;
+		private App.DynamicDispatch.EditorSettings editorSettings;
 
 		internal string pendingText;
 

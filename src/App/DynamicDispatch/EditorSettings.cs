@@ -1,7 +1,7 @@
 namespace App.DynamicDispatch
 {
 	// The type of Out_Editor's editorSettings field; nothing reads it yet.
-	internal sealed class EditorSettings2
+	internal sealed class EditorSettings
 	{
 	}
 }
