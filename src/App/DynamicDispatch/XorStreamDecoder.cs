@@ -22,17 +22,9 @@ namespace App.DynamicDispatch
             if (Compress)
                 Inflater.Decompress(br.BaseStream, result);
             else
-                DecopyTo(br.BaseStream, result);
+                br.BaseStream.CopyTo(result);
             result.Position = 0;
             return result;
-        }
-
-        static void DecopyTo(Stream src, Stream dst)
-        {
-            Byte[] buffer = new Byte[4096];
-            int read;
-            while ((read = src.Read(buffer, 0, buffer.Length)) > 0)
-                dst.Write(buffer, 0, read);
         }
     }
 }
