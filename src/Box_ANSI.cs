@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using C1.Win.C1Command;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace TabbedEditor

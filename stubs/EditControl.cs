@@ -17,16 +17,3 @@ namespace Syncfusion.Windows.Forms.Edit
 		}
 	}
 }
-
-// Stand-ins for ComponentOne (C1.Win.C1Command) and GongShell: the files name them only in `using` lines.
-namespace C1.Win.C1Command
-{
-}
-
-namespace GongSolutions.Shell
-{
-}
-
-namespace GongSolutions.Shell.Interop
-{
-}

@@ -72,7 +72,3 @@ namespace Rebex.Net
 		X509Certificate2 Request(string serverName, string[] issuers);
 	}
 }
-
-namespace Rebex.Security.Certificates
-{
-}

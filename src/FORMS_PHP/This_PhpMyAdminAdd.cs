@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
 	using System.Data.SQLite;
 	using System.Windows.Forms;

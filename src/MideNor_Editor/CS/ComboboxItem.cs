@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 
 	public class ComboboxItem
 	{

@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 	using System;
 	using System.ComponentModel;
 	using System.Data.SQLite;

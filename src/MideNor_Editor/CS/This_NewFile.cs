@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
 	using System.Linq;
 	using System.Windows.Forms;

@@ -7,9 +7,7 @@ using System.Security.Cryptography.X509Certificates;
 
 using Rebex;
 using Rebex.Net;
-using Rebex.Security.Certificates;
 
-using GongSolutions.Shell;
 
 namespace Rebex.Samples.WinFormClient
 {

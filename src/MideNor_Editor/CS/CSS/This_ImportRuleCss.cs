@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;

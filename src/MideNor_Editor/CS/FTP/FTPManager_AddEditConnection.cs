@@ -1,6 +1,5 @@
 namespace TabbedEditor
 {
-	using GongSolutions.Shell.Interop;
 	using Rebex;
 	using Rebex.Net;
 	using System;
