@@ -101,16 +101,16 @@ namespace App.DynamicDispatch
 				else if (this.blockType == 6)
 				{
 					this.storedRemaining = 0;
-					this.tables = bx.grm;
+					this.tables = InflaterTables.FixedTables;
 					this.endOfBlock = false;
 				}
 				else if (this.blockType == 4)
 				{
-					cc[] literalCodes;
-					cc[] distanceCodes;
+					HuffmanCode[] literalCodes;
+					HuffmanCode[] distanceCodes;
 					this.ReadDynamicTables(this.bits, out literalCodes, out distanceCodes);
 					this.storedRemaining = 0;
-					this.tables = bx.grw(literalCodes, distanceCodes);
+					this.tables = InflaterTables.BuildTables(literalCodes, distanceCodes);
 					this.endOfBlock = false;
 				}
 				this.blockEnd = this.bits.Position;
@@ -221,7 +221,7 @@ namespace App.DynamicDispatch
 			{
 				int baseLength;
 				int extraBits;
-				bx.grz(symbol, out baseLength, out extraBits);
+				InflaterTables.GetLengthBase(symbol, out baseLength, out extraBits);
 				if (extraBits > 0)
 				{
 					return baseLength + reader.ReadBits(extraBits);
@@ -232,8 +232,8 @@ namespace App.DynamicDispatch
 			private static int DecodeDistance(Inflater.BitReader reader, HuffmanNode tree)
 			{
 				int symbol = Inflater.InflateState.DecodeSymbol(reader, tree);
-				int baseDistance = bx.grq[symbol];
-				int extraBits = bx.grr[symbol];
+				int baseDistance = InflaterTables.DistanceBase[symbol];
+				int extraBits = InflaterTables.DistanceExtraBits[symbol];
 				if (extraBits <= 0)
 				{
 					return baseDistance;
@@ -241,31 +241,31 @@ namespace App.DynamicDispatch
 				return baseDistance + reader.ReadBits(extraBits);
 			}
 
-			private void ReadDynamicTables(Inflater.BitReader reader, out cc[] literalCodes, out cc[] distanceCodes)
+			private void ReadDynamicTables(Inflater.BitReader reader, out HuffmanCode[] literalCodes, out HuffmanCode[] distanceCodes)
 			{
 				int literalCount = reader.ReadBits(5) + 257;
 				int distanceCount = reader.ReadBits(5) + 1;
 				int codeLengthCount = reader.ReadBits(4) + 4;
-				int[] order = bx.grn;
+				int[] order = InflaterTables.CodeLengthOrder;
 				int[] codeLengths = new int[19];
 				for (int i = 0; i < codeLengthCount; i++)
 				{
 					codeLengths[order[i]] = reader.ReadBits(3);
 				}
-				HuffmanNode codeLengthTree = bx.grx(bx.gru(codeLengths));
+				HuffmanNode codeLengthTree = InflaterTables.BuildTree(InflaterTables.CodesFromLengths(codeLengths));
 				int[] lengths = Inflater.InflateState.ReadCodeLengths(reader, codeLengthTree, literalCount + distanceCount);
-				literalCodes = new cc[literalCount];
+				literalCodes = new HuffmanCode[literalCount];
 				for (int i = 0; i < literalCount; i++)
 				{
-					literalCodes[i].gst = lengths[i];
+					literalCodes[i].length = lengths[i];
 				}
-				bx.grv(literalCodes);
-				distanceCodes = new cc[distanceCount];
+				InflaterTables.AssignCodes(literalCodes);
+				distanceCodes = new HuffmanCode[distanceCount];
 				for (int i = 0; i < distanceCount; i++)
 				{
-					distanceCodes[i].gst = lengths[i + literalCount];
+					distanceCodes[i].length = lengths[i + literalCount];
 				}
-				bx.grv(distanceCodes);
+				InflaterTables.AssignCodes(distanceCodes);
 			}
 
 			private static int[] ReadCodeLengths(Inflater.BitReader reader, HuffmanNode tree, int count)

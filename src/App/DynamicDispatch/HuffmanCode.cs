@@ -1,9 +1,9 @@
 namespace App.DynamicDispatch
 {
 	// A code of Inflater's format: its length and its bits.
-	internal struct cc
+	internal struct HuffmanCode
 	{
-		internal int gst;
+		internal int length;
 
 		internal int bits;
 	}
