@@ -40,7 +40,7 @@ public class DialogTests
 	public void Hyperlink() => Assert.Equal("<a href=\"mailto:a@b.c\" target=\"_blank\" id=\"m\">Mail</a>", Run(new This_Hyperlink(form), "button2", d => d.ReturnHyperlink, "comboBox1", "mailto:", "textBox1", "a@b.c", "comboBox2", "_blank", "textBox2", "Mail", "textBox4", "m"));
 
 	[Fact]
-	public void IFrame() => Assert.Equal("<iframe src=\"p.html\" height=\"50\"></iframe>", Run(new This_IFrame(form), "button2", d => d.RetunrIFrame, "textBox1", "p.html", "numericUpDown2", 50));
+	public void IFrame() => Assert.Equal("<iframe src=\"p.html\" height=\"50\"></iframe>", Run(new This_IFrame(form), "button2", d => d.ReturnIFrame, "textBox1", "p.html", "numericUpDown2", 50));
 
 	[Fact]
 	public void Flash() => Assert.Equal("<object type=\"application/x-shockwave-flash\" data=\"m.swf\"><param name=\"movie\" value=\"m.swf\" /></object>", Run(new This_Flash(form), "button2", d => d.ReturnFlash, "textBox1", "m.swf"));

@@ -49,7 +49,7 @@ namespace TabbedEditor
 			html.DropDownItems.Add("Meta...", null, (s, e) => this.InsertFromDialog(new This_Meta(this), d => d.ReturnMeta));
 			html.DropDownItems.Add("Image...", null, (s, e) => this.InsertFromDialog(new This_Image(this), d => d.ReturnImage));
 			html.DropDownItems.Add("Hyperlink...", null, (s, e) => this.InsertFromDialog(new This_Hyperlink(this), d => d.ReturnHyperlink));
-			html.DropDownItems.Add("IFrame...", null, (s, e) => this.InsertFromDialog(new This_IFrame(this), d => d.RetunrIFrame));
+			html.DropDownItems.Add("IFrame...", null, (s, e) => this.InsertFromDialog(new This_IFrame(this), d => d.ReturnIFrame));
 			html.DropDownItems.Add("Flash...", null, (s, e) => this.InsertFromDialog(new This_Flash(this), d => d.ReturnFlash));
 			html.DropDownItems.Add("window.open...", null, (s, e) => this.InsertFromDialog(new This_WindowOpenJavaScript(this), d => d.ReturnWindowOpen));
 			html.DropDownItems.Add("Go to...", null, (s, e) => this.InsertFromDialog(new This_GoToJavaScript(this), d => d.ReturnGoTo));

@@ -37,7 +37,7 @@ namespace TabbedEditor
 			this.InitializeComponent();
 		}
 
-		public string RetunrIFrame
+		public string ReturnIFrame
 		{
 			get;
 			set;
@@ -56,7 +56,7 @@ namespace TabbedEditor
 			this.openFileDialog1 = new OpenFileDialog();
 			this.button1.Click += (s, e) => this.mainForm.Browse(this.openFileDialog1, this.checkBox1, this.textBox1);
 			Form1.SetUpDialog(this, "IFrame", 402, 160, out this.button2, out this.button3);
-			this.button2.Click += (s, e) => this.RetunrIFrame = "<iframe" + Form1.Attributes("src", this.textBox1.Text, "width", this.numericUpDown1.Value, "height", this.numericUpDown2.Value) + "></iframe>";
+			this.button2.Click += (s, e) => this.ReturnIFrame = "<iframe" + Form1.Attributes("src", this.textBox1.Text, "width", this.numericUpDown1.Value, "height", this.numericUpDown2.Value) + "></iframe>";
 		}
 	}
 }
