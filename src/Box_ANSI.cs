@@ -10,15 +10,15 @@ namespace TabbedEditor
 		private Form1 parentform;
 		private string thisEnc_val;
 		private int iSlot;
-		private System.ComponentModel.IContainer components = null;
+		private IContainer components;
 		private ListView ListView1;
-		private ColumnHeader hd;
-		private ColumnHeader desc;
-		private ColumnHeader val;
-		private ColumnHeader unic;
+		private ColumnHeader characterColumn;
+		private ColumnHeader entityColumn;
+		private ColumnHeader decimalColumn;
+		private ColumnHeader hexColumn;
 		private ContextMenuStrip ContextMenuStrip1;
 		private ToolStripMenuItem ToolStripMenuItem1;
-		private ToolStripSeparator ToolStripMenuItem2;
+		private ToolStripSeparator ToolStripSeparator1;
 		private ToolStripMenuItem ToolStripMenuItem6;
 		private ToolStripMenuItem ToolStripMenuItem7;
 		private ToolStripMenuItem ToolStripMenuItem8;
@@ -42,17 +42,17 @@ namespace TabbedEditor
 			this.ContextMenuStrip1.Items.AddRange(new ToolStripItem[]
 			{
 				this.ToolStripMenuItem1 = new ToolStripMenuItem("Insert HTML entity", null, (s, e) => this.InsertColumn(1)),
-				this.ToolStripMenuItem2 = new ToolStripSeparator(),
+				this.ToolStripSeparator1 = new ToolStripSeparator(),
 				this.ToolStripMenuItem6 = new ToolStripMenuItem("Insert character", null, (s, e) => this.InsertColumn(0)),
 				this.ToolStripMenuItem7 = new ToolStripMenuItem("Insert decimal code", null, (s, e) => this.InsertColumn(2)),
 				this.ToolStripMenuItem8 = new ToolStripMenuItem("Insert hexadecimal code", null, (s, e) => this.InsertColumn(3))
 			});
 			this.ListView1.Columns.AddRange(new ColumnHeader[]
 			{
-				this.hd = new ColumnHeader { Text = "Character", Width = 60 },
-				this.desc = new ColumnHeader { Text = "HTML", Width = 70 },
-				this.val = new ColumnHeader { Text = "Decimal", Width = 60 },
-				this.unic = new ColumnHeader { Text = "Hex", Width = 60 }
+				this.characterColumn = new ColumnHeader { Text = "Character", Width = 60 },
+				this.entityColumn = new ColumnHeader { Text = "HTML", Width = 70 },
+				this.decimalColumn = new ColumnHeader { Text = "Decimal", Width = 60 },
+				this.hexColumn = new ColumnHeader { Text = "Hex", Width = 60 }
 			});
 			for (int code = 160; code < 256; code++)
 			{
