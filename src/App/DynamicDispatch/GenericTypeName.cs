@@ -15,20 +15,20 @@ namespace App.DynamicDispatch {
 		public override string QualifiedName { get { return Name + StringCrypt.Decrypt("", 61768) + Reference.AssemblyName; } }
 		private string BuildSuffix() {
 			if (cachedSuffix == null) {
-				var type_name = new StringBuilder();
+				var suffix = new StringBuilder();
 				if (HasTypeArguments) {
-					type_name.Append(StringCrypt.Decrypt("", 62889));
+					suffix.Append(StringCrypt.Decrypt("", 62889));
 					for (int i = 0; i < TypeArguments.Length; i++) {
 						if (i > 0) {
-							type_name.Append(StringCrypt.Decrypt("", 61815));
+							suffix.Append(StringCrypt.Decrypt("", 61815));
 						}
-						type_name.Append(StringCrypt.Decrypt("", 62889));
-						type_name.Append(TypeArguments[i].QualifiedName);
-						type_name.Append(StringCrypt.Decrypt("", 59481));
+						suffix.Append(StringCrypt.Decrypt("", 62889));
+						suffix.Append(TypeArguments[i].QualifiedName);
+						suffix.Append(StringCrypt.Decrypt("", 59481));
 					}
-					type_name.Append(StringCrypt.Decrypt("", 59481));
+					suffix.Append(StringCrypt.Decrypt("", 59481));
 				}
-				cachedSuffix = type_name.ToString();
+				cachedSuffix = suffix.ToString();
 			}
 			return cachedSuffix;
 		}

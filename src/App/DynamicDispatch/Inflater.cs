@@ -8,16 +8,16 @@ namespace App.DynamicDispatch
 	{
 		public static void Decompress(Stream input, Stream output)
 		{
-			byte[] array = new byte[4096];
+			byte[] buffer = new byte[4096];
 			Inflater.InflateState state = new Inflater.InflateState(input);
 			while (true)
 			{
-				int num = state.Read(array, 0, array.Length);
-				if (num <= 0)
+				int read = state.Read(buffer, 0, buffer.Length);
+				if (read <= 0)
 				{
 					return;
 				}
-				output.Write(array, 0, num);
+				output.Write(buffer, 0, read);
 			}
 		}
 
@@ -185,10 +185,10 @@ namespace App.DynamicDispatch
 
 			public bool Skip(int count)
 			{
-				byte[] array = new byte[1024];
+				byte[] buffer = new byte[1024];
 				while (count > 0)
 				{
-					int read = this.Read(array, 0, Math.Min(1024, count));
+					int read = this.Read(buffer, 0, Math.Min(buffer.Length, count));
 					if (read <= 0)
 					{
 						break;
@@ -204,7 +204,7 @@ namespace App.DynamicDispatch
 				do
 				{
 				}
-				while (this.Read(buffer, 0, 1024) > 0);
+				while (this.Read(buffer, 0, buffer.Length) > 0);
 			}
 
 			private static int DecodeSymbol(Inflater.BitReader reader, HuffmanNode node)

@@ -45,15 +45,15 @@ namespace App.DynamicDispatch {
 			if (disposing) invokers.Clear();
 		}
 		public static object Invoke(int methodIndex, object target, params object[] arguments) {
-			IMethodInvoker obj = null;
+			IMethodInvoker invoker = null;
 			try {
-				obj = Instance.GetInvoker(methodIndex);
+				invoker = Instance.GetInvoker(methodIndex);
 			}
 			catch (Exception innerException) {
 				throw new InvalidOperationException(string.Format(StringCrypt.Decrypt("", 63014), methodIndex, innerException.Message), innerException);
 			}
 			try {
-				return obj.Invoke(target, arguments);
+				return invoker.Invoke(target, arguments);
 			}
 			catch (TargetInvocationException ex) {
 				if (ex.InnerException != null) throw ex.InnerException;
