@@ -20,6 +20,6 @@ namespace App.DynamicDispatch {
 		public TypeName[] Parameters;
 		public TypeName[] GenericParameters;
 		public TypeName ReturnType;
-		public MemberDefinition(string _text): base(_text) {}
+		public MemberDefinition(string name): base(name) {}
 	}
 }

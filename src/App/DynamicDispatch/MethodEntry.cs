@@ -33,6 +33,6 @@ namespace App.DynamicDispatch {
 				else Flags &= ~Opcode.NEEDSRUNTIMEGENERATEDVERSION;
 			}
 		}
-		public MethodEntry(string text): base(text) => MaxStack = 8;
+		public MethodEntry(string name): base(name) => MaxStack = 8;
 	}
 }

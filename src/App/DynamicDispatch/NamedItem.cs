@@ -6,7 +6,7 @@ namespace App.DynamicDispatch {
 			get { return name; }
 			set { name = value; }
 		}
-		public NamedItem(string _text) => name = _text;
+		public NamedItem(string name) => this.name = name;
 
 	}
 }
